@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
-using LIBII;
+using TORVILOR;
 using MainApp.Scripts.Common;
 using UnityEngine;
 #if UNITY_5_3_OR_NEWER

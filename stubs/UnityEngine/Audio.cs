@@ -1,0 +1,23 @@
+// Stand-in for UnityEngine's AudioSource and AudioListener: no sound is made; a played clip is printed.
+namespace UnityEngine
+{
+    public partial class AudioSource : Behaviour
+    {
+        public AudioClip clip { get; set; }
+        public float volume { get; set; } = 1f;
+        public float pitch { get; set; } = 1f;
+        public bool isPlaying { get; private set; }
+        public void Play()
+        {
+            isPlaying = clip != null;
+            if (clip != null) Debug.Log("[audio] play " + clip.name);
+        }
+        public void PlayOneShot(AudioClip clip) { if (clip != null) Debug.Log("[audio] play " + clip.name); }
+        public void Stop() { isPlaying = false; }
+    }
+
+    public static class AudioListener
+    {
+        public static float volume { get; set; } = 1f;
+    }
+}

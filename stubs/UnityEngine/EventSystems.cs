@@ -1,0 +1,101 @@
+// Stand-in for UnityEngine.EventSystems' EventTrigger and event data, and UnityEngine.Events' actions and events.
+using System;
+using System.Collections.Generic;
+using UnityEngine.Events;
+
+namespace UnityEngine.Events
+{
+    public delegate void UnityAction();
+    public delegate void UnityAction<T0>(T0 arg0);
+
+    public class UnityEvent
+    {
+        private readonly List<UnityAction> calls = new List<UnityAction>();
+        public void AddListener(UnityAction call) { calls.Add(call); }
+        public void RemoveListener(UnityAction call) { calls.Remove(call); }
+        public void Invoke() { foreach (var c in calls.ToArray()) c(); }
+    }
+
+    public abstract class UnityEvent<T0>
+    {
+        private readonly List<UnityAction<T0>> calls = new List<UnityAction<T0>>();
+        public void AddListener(UnityAction<T0> call) { calls.Add(call); }
+        public void RemoveListener(UnityAction<T0> call) { calls.Remove(call); }
+        public void Invoke(T0 arg0) { foreach (var c in calls.ToArray()) c(arg0); }
+    }
+}
+
+namespace UnityEngine.EventSystems
+{
+    public class BaseEventData
+    {
+        public GameObject selectedObject { get; set; }
+    }
+
+    public class PointerEventData : BaseEventData
+    {
+        public Vector2 position { get; set; }
+        public Vector2 delta { get; set; }
+        public bool dragging { get; set; }
+        public GameObject pointerPress { get; set; }
+    }
+
+    public enum MoveDirection { Left, Up, Right, Down, None }
+
+    public class AxisEventData : BaseEventData
+    {
+        public Vector2 moveVector { get; set; }
+        public MoveDirection moveDir { get; set; }
+    }
+
+    public enum EventTriggerType
+    {
+        PointerEnter, PointerExit, PointerDown, PointerUp, PointerClick, Drag, Drop, Scroll, UpdateSelected,
+        Select, Deselect, Move, InitializePotentialDrag, BeginDrag, EndDrag, Submit, Cancel
+    }
+
+    /// <summary>Runs the entries registered for an event type when that event reaches the object.</summary>
+    public class EventTrigger : MonoBehaviour
+    {
+        [Serializable]
+        public class TriggerEvent : UnityEvent<BaseEventData> { }
+
+        [Serializable]
+        public class Entry
+        {
+            public EventTriggerType eventID = EventTriggerType.PointerClick;
+            public TriggerEvent callback = new TriggerEvent();
+        }
+
+        private List<Entry> m_Delegates;
+        public List<Entry> triggers
+        {
+            get { return m_Delegates ?? (m_Delegates = new List<Entry>()); }
+            set { m_Delegates = value; }
+        }
+
+        private void Execute(EventTriggerType id, BaseEventData eventData)
+        {
+            foreach (var e in triggers.ToArray())
+                if (e.eventID == id && e.callback != null) e.callback.Invoke(eventData);
+        }
+
+        public virtual void OnPointerEnter(PointerEventData eventData) { Execute(EventTriggerType.PointerEnter, eventData); }
+        public virtual void OnPointerExit(PointerEventData eventData) { Execute(EventTriggerType.PointerExit, eventData); }
+        public virtual void OnDrag(PointerEventData eventData) { Execute(EventTriggerType.Drag, eventData); }
+        public virtual void OnDrop(PointerEventData eventData) { Execute(EventTriggerType.Drop, eventData); }
+        public virtual void OnPointerDown(PointerEventData eventData) { Execute(EventTriggerType.PointerDown, eventData); }
+        public virtual void OnPointerUp(PointerEventData eventData) { Execute(EventTriggerType.PointerUp, eventData); }
+        public virtual void OnPointerClick(PointerEventData eventData) { Execute(EventTriggerType.PointerClick, eventData); }
+        public virtual void OnSelect(BaseEventData eventData) { Execute(EventTriggerType.Select, eventData); }
+        public virtual void OnDeselect(BaseEventData eventData) { Execute(EventTriggerType.Deselect, eventData); }
+        public virtual void OnScroll(PointerEventData eventData) { Execute(EventTriggerType.Scroll, eventData); }
+        public virtual void OnMove(AxisEventData eventData) { Execute(EventTriggerType.Move, eventData); }
+        public virtual void OnUpdateSelected(BaseEventData eventData) { Execute(EventTriggerType.UpdateSelected, eventData); }
+        public virtual void OnInitializePotentialDrag(PointerEventData eventData) { Execute(EventTriggerType.InitializePotentialDrag, eventData); }
+        public virtual void OnBeginDrag(PointerEventData eventData) { Execute(EventTriggerType.BeginDrag, eventData); }
+        public virtual void OnEndDrag(PointerEventData eventData) { Execute(EventTriggerType.EndDrag, eventData); }
+        public virtual void OnSubmit(BaseEventData eventData) { Execute(EventTriggerType.Submit, eventData); }
+        public virtual void OnCancel(BaseEventData eventData) { Execute(EventTriggerType.Cancel, eventData); }
+    }
+}
