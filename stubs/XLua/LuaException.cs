@@ -1,0 +1,10 @@
+// Stand-in for the xLua runtime (XLua.LuaException): a Lua error seen from C#.
+using System;
+
+namespace XLua
+{
+    public class LuaException : Exception
+    {
+        public LuaException(string message) : base(message) { }
+    }
+}
