@@ -11,6 +11,8 @@ namespace UnityEngine
         internal bool awoken, started;
 
         public GameObject gameObject { get { return m_gameObject; } internal set { m_gameObject = value; } }
+        /// <summary>A component's name is its GameObject's name.</summary>
+        public override string name { get { return m_gameObject != null ? m_gameObject.name : base.name; } set { if (m_gameObject != null) m_gameObject.name = value; else base.name = value; } }
         public Transform transform { get { return m_gameObject.transform; } }
         public string tag { get { return gameObject.tag; } }
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }

@@ -8,7 +8,7 @@ namespace UnityEngine
 {
     public partial class Object
     {
-        public string name { get; set; }
+        public virtual string name { get; set; }
         internal bool destroyed;
 
         public static implicit operator bool(Object o) { return !ReferenceEquals(o, null) && !o.destroyed; }
