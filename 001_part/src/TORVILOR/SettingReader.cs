@@ -26,5 +26,6 @@ namespace TORVILOR
         public bool IsParentControlEnable;
         public bool isUseProductionServerInDebug;
         public bool isLoadFromAssetBundle;
+        public bool isForceGetFreeItem;
     }
 }
