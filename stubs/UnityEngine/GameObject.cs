@@ -110,10 +110,11 @@ namespace UnityEngine
         internal void DestroyTree()
         {
             if (destroyed) return;
-            foreach (var child in transform.children.ToArray()) child.gameObject.DestroyTree();
+            var tr = transform;
+            foreach (var child in tr.children.ToArray()) child.gameObject.DestroyTree();
             foreach (var c in components.ToArray().Reverse()) c.DestroyComponent(true);
             destroyed = true;
-            if (transform.parent != null) transform.parent.children.Remove(transform);
+            if (tr.parent != null) tr.parent.children.Remove(tr);
             Engine.roots.Remove(this);
         }
 
