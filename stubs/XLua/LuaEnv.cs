@@ -23,7 +23,8 @@ namespace XLua
             ObjectTranslatorPool.Instance.Add(rawL, translator);
             translator.Init(rawL);
             errorFuncRef = translator.errorFuncRef;
-            RuntimeHelpers.RunClassConstructor(typeof(InternalGlobalsExtensions).TypeHandle);
+            Type extensions = typeof(LuaEnv).Assembly.GetType("XLua.InternalGlobalsExtensions"); // not in the build before xLua part 2
+            if (extensions != null) RuntimeHelpers.RunClassConstructor(extensions.TypeHandle);
         }
 
         public LuaTable Global

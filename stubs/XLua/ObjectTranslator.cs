@@ -8,7 +8,7 @@ using LuaAPI = XLua.LuaDLL.Lua;
 
 namespace XLua
 {
-    public class ObjectTranslator
+    public partial class ObjectTranslator
     {
         const int UserdataMagic = 0x58434F42; // userdata layout: [int magic][int object id]
         const int REG = LuaAPI.LUA_REGISTRYINDEX;

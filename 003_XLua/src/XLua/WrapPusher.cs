@@ -1,0 +1,45 @@
+using LuaAPI = XLua.LuaDLL.Lua;
+using RealStatePtr = System.IntPtr;
+
+namespace XLua
+{
+    /// <summary>
+    /// The value-type pushers the wraps and delegate bridges call. Each pushes one Lua table whose
+    /// keys are the struct's public fields ({x=,y=}, {x=,y=,z=}, {r=,g=,b=,a=}), the form the
+    /// translator reads back as the same struct.
+    /// </summary>
+    public partial class ObjectTranslator
+    {
+        public void PushUnityEngineVector2(RealStatePtr L, UnityEngine.Vector2 val)
+        {
+            LuaAPI.lua_createtable(L, 0, 2);
+            __PushField(L, "x", val.x);
+            __PushField(L, "y", val.y);
+        }
+
+        public void PushUnityEngineVector3(RealStatePtr L, UnityEngine.Vector3 val)
+        {
+            LuaAPI.lua_createtable(L, 0, 3);
+            __PushField(L, "x", val.x);
+            __PushField(L, "y", val.y);
+            __PushField(L, "z", val.z);
+        }
+
+        public void PushUnityEngineColor(RealStatePtr L, UnityEngine.Color val)
+        {
+            LuaAPI.lua_createtable(L, 0, 4);
+            __PushField(L, "r", val.r);
+            __PushField(L, "g", val.g);
+            __PushField(L, "b", val.b);
+            __PushField(L, "a", val.a);
+        }
+
+        // t[name] = value for the table on top of the stack.
+        static void __PushField(RealStatePtr L, string name, float value)
+        {
+            LuaAPI.lua_pushstring(L, name);
+            LuaAPI.lua_pushnumber(L, value);
+            LuaAPI.lua_rawset(L, -3);
+        }
+    }
+}

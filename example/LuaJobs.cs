@@ -1,0 +1,41 @@
+// Jobs 14-17 of 003_XLua: a Lua script (lua_job.lua) calls C# through the three wraps; C# calls Lua functions as delegates.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using DG.Tweening.Core;
+using TORVILOR;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using XLua;
+
+namespace Example
+{
+    public static class LuaJob
+    {
+        public static void Run()
+        {
+            using (var env = new LuaEnv())
+            {
+                env.Global.Set("hostNative", new LBNative_IOS { BannerRealSize = new Vector2(320, 50) });
+                var trigger = new GameObject("PlayButton").AddComponent<EventTrigger>();
+                env.Global.Set("trigger", trigger);
+                env.Global.Set("icon", new IconInfo { url = "https://promo.example/farm.png" });
+                env.Global.Set("pics", new List<AdPicInfo> { new AdPicInfo { url = "https://promo.example/farm_ad.png" } });
+                Console.WriteLine("> running lua_job.lua");
+                env.DoString(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "lua_job.lua")), "lua_job.lua");
+
+                Console.WriteLine("> C# fires the trigger: pointer up, then a move");
+                trigger.OnPointerUp(new PointerEventData());
+                trigger.OnMove(new AxisEventData());
+
+                Console.WriteLine("> C# takes Lua functions as delegates and calls them");
+                env.Global.Get<Action<int, string>>("onAnswer")(7, "from C#");
+                var isReady = env.Global.Get<Func<bool>>("isReady");
+                Console.WriteLine("isReady() returned " + isReady() + ", then " + isReady());
+                env.Global.Get<DOSetter<Vector3>>("setPosition")(new Vector3(1, 2.5f, -3));
+                var unlisted = env.Global.Get<Func<int, int>>("isReady");
+                Console.WriteLine("as Func<int,int> (no bridge for that type): " + (unlisted == null ? "null" : "a delegate"));
+            }
+        }
+    }
+}
