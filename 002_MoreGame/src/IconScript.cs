@@ -70,17 +70,13 @@ namespace MoreGame
                 if (!dismodel.icon || string.IsNullOrEmpty(dismodel.icon.name))
                     return;
 
-                // The texture being replaced is released: the default icon came from Resources, so
-                // it is unloaded as an asset, while other textures are destroyed.
+                // The default icon came from Resources, so it is unloaded once replaced; the other
+                // textures belong to the models, which show them again later.
                 if (mainTex)
                 {
                     if (_defaultIcon == mainTex)
                     {
                         Resources.UnloadAsset(mainTex);
-                    }
-                    else
-                    {
-                        DestroyImmediate(mainTex);
                     }
                 }
 

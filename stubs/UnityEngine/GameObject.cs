@@ -54,6 +54,7 @@ namespace UnityEngine
                 components[0] = rect;
                 return rect;
             }
+            if (typeof(UI.Graphic).IsAssignableFrom(type)) AddComponent(typeof(RectTransform));
             var c = (Component)Activator.CreateInstance(type, true);
             c.gameObject = this;
             c.name = name;
@@ -111,9 +112,9 @@ namespace UnityEngine
         {
             if (destroyed) return;
             foreach (var child in transform.children.ToArray()) child.gameObject.DestroyTree();
+            if (transform.parent != null) transform.parent.children.Remove(transform);
             foreach (var c in components.ToArray().Reverse()) c.DestroyComponent(true);
             destroyed = true;
-            if (transform.parent != null) transform.parent.children.Remove(transform);
             Engine.roots.Remove(this);
         }
 

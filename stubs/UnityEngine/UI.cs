@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine.UI's graphics: Graphic, Image, RawImage and Text hold their values; nothing is drawn.
 namespace UnityEngine.UI
 {
-    public abstract partial class Graphic : Behaviour
+    public abstract partial class Graphic : MonoBehaviour
     {
         private Material m_material;
         public Color color { get; set; } = Color.white;
