@@ -54,6 +54,7 @@ namespace UnityEngine
                 components[0] = rect;
                 return rect;
             }
+            if (typeof(UI.Graphic).IsAssignableFrom(type)) AddComponent(typeof(RectTransform));
             var c = (Component)Activator.CreateInstance(type, true);
             c.gameObject = this;
             c.name = name;
