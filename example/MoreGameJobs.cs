@@ -179,7 +179,7 @@ namespace Example
                 Console.WriteLine("  -> " + PromoteUIManager.ShowInterstitial());
                 var pic = Object.FindObjectOfType<InterstitialPicPanel>();
                 var vid = Object.FindObjectOfType<InterstitialVideoPanel>();
-                var image = pic ? pic.picture : vid.cover;
+                var image = pic ? pic.picture : vid.picture;
                 var panel = image.transform.parent.gameObject;
                 Console.WriteLine("  panel " + panel.name + " shows " + image.texture.name + " " + image.texture.width + "x" + image.texture.height);
                 Console.WriteLine("ShowInterstitial again while it is open -> " + PromoteUIManager.ShowInterstitial());

@@ -1,33 +1,10 @@
-using ContainerCoreMain;
-using TORVILOR;
-using UnityEngine;
-using UnityEngine.UI;
-
 namespace MoreGame
 {
     /// <summary>
-    /// The in-house video interstitial: shows the video entry's cover; a tap on it opens the
-    /// game's link, and closing destroys the panel and tells the native layer that it stopped.
+    /// The in-house video interstitial: shows the video entry's cover in the picture slot and
+    /// behaves as the picture interstitial does.
     /// </summary>
-    public class InterstitialVideoPanel : MonoBehaviour
+    public class InterstitialVideoPanel : InterstitialPicPanel
     {
-        public RawImage cover;
-        public GameObject closeBtn;
-
-        private DisplayModel mModel;
-
-        public void SetData(DisplayModel model)
-        {
-            mModel = model;
-            cover.texture = model.icon;
-            EventTriggerListener.Get(cover.gameObject).OnUp = (go, data) => LBNative.Instance.OpenURL(mModel.link);
-            EventTriggerListener.Get(closeBtn).OnUp = (go, data) => Close();
-        }
-
-        private void Close()
-        {
-            Destroy(gameObject);
-            LBNative.Instance.Native_Callback(string.Format("{0}#$#{1}#$#{2}", "0", "crosspromote", (int)LBMessageType.TYPE_INITERSTITIAL_CLOSE));
-        }
     }
 }

@@ -193,7 +193,7 @@ namespace Game.Tests
             var model = new DisplayModel { icon = new Texture2D(4, 4), isVideo = video };
             PromoteManager.Instance.currentInterstitial = model;
             Assert.True(PromoteUIManager.ShowInterstitial());
-            var image = video ? Object.FindObjectOfType<InterstitialVideoPanel>().cover : Object.FindObjectOfType<InterstitialPicPanel>().picture;
+            var image = video ? Object.FindObjectOfType<InterstitialVideoPanel>().picture : Object.FindObjectOfType<InterstitialPicPanel>().picture;
             Assert.Equal(prefab + "(Clone)", image.transform.parent.gameObject.name);
             Assert.Same(model.icon, image.texture);
             Assert.Null(PromoteManager.Instance.currentInterstitial);
