@@ -354,7 +354,7 @@ namespace SkeletonPainter
             }
 
             var uv = SpriteHitPoint2UV(camera.ScreenToWorldPoint(screenPos));
-            if (m_uv.Contains(uv))
+            if (new Rect(0, 0, 1, 1).Contains(uv))
             {
                 var penTex = m_penTexs[m_penTexIndex];
                 screenPos = new Vector3(uv.x * m_canvasSize.x, (1 - uv.y) * m_canvasSize.y, 0);
@@ -399,7 +399,7 @@ namespace SkeletonPainter
             }
 
             var uv = SpriteHitPoint2UV(camera.ScreenToWorldPoint(screenPos));
-            if (m_uv.Contains(uv))
+            if (new Rect(0, 0, 1, 1).Contains(uv))
             {
                 var penTex = m_penTexs[m_penTexIndex];
                 // Flips v because the pixel matrix below puts y = 0 at the top of the canvas.

@@ -333,11 +333,10 @@ namespace SkeletonPainter
                     case PaintTypes.Spray:
                         InitPainterType<SprayPainter>();
                         break;
-                    // Any other value removes the painter's whole GameObject and resets the type
-                    // to None.
+                    // Any other value removes the painter component and resets the type to None.
                     default:
                         if (_iPainter != null)
-                            Destroy(_iPainter.SelfComponent.gameObject);
+                            Destroy(_iPainter.SelfComponent);
                         _pType = PaintTypes.None;
                         break;
                 }
@@ -362,6 +361,7 @@ namespace SkeletonPainter
             // component.
             if (_pType == type)
                 return _iPainter;
+            _pType = type;
 
             switch (type)
             {
@@ -377,8 +377,8 @@ namespace SkeletonPainter
                     return InitPainterType<BucketPainter>();
                 case PaintTypes.Spray:
                     return InitPainterType<SprayPainter>();
-                // The default branch only destroys the painter component and keeps _pType and
-                // _iPainter unchanged.
+                // The default branch only destroys the painter component and keeps _iPainter
+                // unchanged.
                 default:
                     if (_iPainter != null)
                         Destroy(_iPainter.SelfComponent);
