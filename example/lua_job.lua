@@ -1,5 +1,7 @@
 -- Jobs 14-17 from a Lua script: the native bridge, GameStateInfo, EventTrigger and Lua functions as C# delegates.
--- The host hands over what Lua cannot construct: hostNative (banner loaded), trigger, icon, pics.
+-- Job 18: C# extension methods called as members through InternalGlobalsExtensions' map; Vector3 array elements.
+-- The host hands over what Lua cannot construct: hostNative (banner loaded), trigger, icon, pics,
+-- texture, panel (a CanvasGroup), texturePromise, onTexture (a C# callback) and points (a Vector3[]).
 
 print('-- job 14: LBNative_IOS')
 local native = CS.TORVILOR.LBNative_IOS()
@@ -39,6 +41,18 @@ trigger:AddOnMove(function() print('move reached Lua') end)
 trigger:OnPointerUp(nil)
 ok, err = pcall(function() return CS.UnityEngine.EventSystems.EventTrigger() end)
 print('EventTrigger(): ' .. err)
+
+print('-- job 18: extension methods through the map, array elements')
+print('FixTransparency returns the texture itself: ' .. tostring(texture:FixTransparency() == texture))
+print('BestFit(100, 100, 10, true) (a Texture entry): ' .. tostring(texture:BestFit(100, 100, 10, true)))
+panel:DOFade(0, 1)
+print('DOFade(0, 1) started')
+print('ToTexture2D returns the promise: ' .. tostring(texturePromise:ToTexture2D(onTexture) == texturePromise))
+local p = points[1]
+print('points[1] (indices from 0) = ' .. p.x .. ', ' .. p.y .. ', ' .. p.z)
+points[2] = {x = 4, y = 5, z = 6}
+ok, err = pcall(function() return texture:Flip() end)
+print('texture:Flip(): ' .. err)
 
 -- job 17: functions the host takes as C# delegates
 function onAnswer(code, text)

@@ -23,8 +23,7 @@ namespace XLua
             ObjectTranslatorPool.Instance.Add(rawL, translator);
             translator.Init(rawL);
             errorFuncRef = translator.errorFuncRef;
-            Type extensions = typeof(LuaEnv).Assembly.GetType("XLua.InternalGlobalsExtensions"); // not in the build before xLua part 2
-            if (extensions != null) RuntimeHelpers.RunClassConstructor(extensions.TypeHandle);
+            RuntimeHelpers.RunClassConstructor(typeof(InternalGlobalsExtensions).TypeHandle);
         }
 
         public LuaTable Global

@@ -99,7 +99,9 @@ namespace Game.Tests
         [InlineData("n:CallAction_Void_Callback(1, 2, 'x', 5)", "invalid arguments to TORVILOR.LBNative_IOS.CallAction_Void_Callback!")]
         [InlineData("CS.TORVILOR.GameStateInfo(1)", "invalid arguments to TORVILOR.GameStateInfo constructor!")]
         [InlineData("CS.TORVILOR.GameStateInfo():OnGameStateChangeCallback('+', 1)", "#3 need TORVILOR.GameStateInfo.OnGameStateChange!")]
-        public void InvalidArgumentsGiveALuaErrorThatPcallCatches(string call, string message)
+        [InlineData("n:Flip()", "TORVILOR.LBNative_IOS has no member 'Flip'")]
+        [InlineData("CS.TORVILOR.GameStateInfo().Flip = 1", "TORVILOR.GameStateInfo has no member 'Flip'")]
+        public void InvalidArgumentsAndMissingMembersGiveALuaErrorThatPcallCatches(string call, string message)
         {
             var r = Run("local n = CS.TORVILOR.LBNative_IOS() return pcall(function() " + call + " end)");
             Assert.Equal(new object[] { false, message }, r);
@@ -125,6 +127,54 @@ namespace Game.Tests
             Run("function f() return 1 end");
             Assert.Null(env.Global.Get<Func<int, int>>("f"));
             Assert.NotNull(env.Global.Get<Func<bool>>("f"));
+        }
+
+        [Fact]
+        public void Job18LuaCallsExtensionMethodsAsMembers()
+        {
+            var texture = new Texture2D(2, 1);
+            texture.SetPixels(new[] { Color.green, Color.clear });
+            env.Global.Set("texture", texture);
+            var r = Run("return texture:FixTransparency() == texture, pcall(texture.FixTransparency, texture, 1)");
+            Assert.Equal(new object[] { true, false, "invalid arguments to FixTransparency!" }, r);
+            Assert.Equal(new Color(0, 1, 0, 0), texture.GetPixel(1, 0));
+        }
+
+        [Fact]
+        public void MapEntryOfABaseTypeServesADerivedObject()
+        {
+            env.Global.Set("texture", new Texture2D(200, 100));
+            Assert.Equal(new Rect(10, 30, 80, 40), Run("return texture:BestFit(100, 100, 10, true)")[0]);
+        }
+
+        [Fact]
+        public void TweenStartedFromLuaReachesItsEndValue()
+        {
+            var group = new GameObject("panel").AddComponent<CanvasGroup>();
+            env.Global.Set("group", group);
+            Run("group:DOFade(0.2, 1)");
+            Engine.Step(30);
+            Assert.Equal(0.6f, group.alpha, 3);
+            Engine.Step(30);
+            Assert.Equal(0.2f, group.alpha, 5);
+        }
+
+        [Fact]
+        public void ArrayCallbacksReadAndWriteValueTypeElements()
+        {
+            var v2 = new[] { new Vector2(1, 2) };
+            var v3 = new[] { Vector3.zero, new Vector3(3, 4, 5) };
+            var colors = new[] { Color.red };
+            env.Global.Set("v2", v2);
+            env.Global.Set("v3", v3);
+            env.Global.Set("colors", colors);
+            var r = Run(@"local a, b, c = v2[0], v3[1], colors[0]
+                v2[0], v3[0], colors[0] = {x = 6, y = 7}, {x = 8, y = 9, z = 10}, {r = 0, g = 0, b = 1, a = 0.5}
+                return a.y, b.z, c.r, c.a");
+            Assert.Equal(new object[] { 2.0, 5.0, 1.0, 1.0 }, r);
+            Assert.Equal(new Vector2(6, 7), v2[0]);
+            Assert.Equal(new Vector3(8, 9, 10), v3[0]);
+            Assert.Equal(new Color(0, 0, 1, 0.5f), colors[0]);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using LuaAPI = XLua.LuaDLL.Lua;
 using RealStatePtr = System.IntPtr;
 
@@ -40,6 +41,60 @@ namespace XLua
             LuaAPI.lua_pushstring(L, name);
             LuaAPI.lua_pushnumber(L, value);
             LuaAPI.lua_rawset(L, -3);
+        }
+    }
+
+    /// <summary>
+    /// Element access for arrays of the pushed value types (arr[i] in Lua, i from 0): the element
+    /// goes out as the same table form and comes back from a table; false lets the runtime handle
+    /// other arrays.
+    /// </summary>
+    public partial class StaticLuaCallbacks
+    {
+        internal static bool __tryArrayGet(Type type, RealStatePtr L, ObjectTranslator translator, object obj, int index)
+        {
+            if (type == typeof(UnityEngine.Vector2[]))
+            {
+                UnityEngine.Vector2[] array = obj as UnityEngine.Vector2[];
+                translator.PushUnityEngineVector2(L, array[index]);
+                return true;
+            }
+            else if (type == typeof(UnityEngine.Vector3[]))
+            {
+                UnityEngine.Vector3[] array = obj as UnityEngine.Vector3[];
+                translator.PushUnityEngineVector3(L, array[index]);
+                return true;
+            }
+            else if (type == typeof(UnityEngine.Color[]))
+            {
+                UnityEngine.Color[] array = obj as UnityEngine.Color[];
+                translator.PushUnityEngineColor(L, array[index]);
+                return true;
+            }
+            return false;
+        }
+
+        internal static bool __tryArraySet(Type type, RealStatePtr L, ObjectTranslator translator, object obj, int array_idx, int obj_idx)
+        {
+            if (type == typeof(UnityEngine.Vector2[]))
+            {
+                UnityEngine.Vector2[] array = obj as UnityEngine.Vector2[];
+                translator.Get(L, obj_idx, out array[array_idx]);
+                return true;
+            }
+            else if (type == typeof(UnityEngine.Vector3[]))
+            {
+                UnityEngine.Vector3[] array = obj as UnityEngine.Vector3[];
+                translator.Get(L, obj_idx, out array[array_idx]);
+                return true;
+            }
+            else if (type == typeof(UnityEngine.Color[]))
+            {
+                UnityEngine.Color[] array = obj as UnityEngine.Color[];
+                translator.Get(L, obj_idx, out array[array_idx]);
+                return true;
+            }
+            return false;
         }
     }
 }
