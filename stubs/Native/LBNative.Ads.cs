@@ -8,12 +8,9 @@ namespace TORVILOR
     public partial class LBNative
     {
         /// <summary>A reset scene gets a fresh native layer: default values, no listeners.</summary>
-        private static readonly bool s_dropOnReset = DropOnReset();
-
-        private static bool DropOnReset()
+        static LBNative()
         {
             Engine.Cleared += () => _instance = null;
-            return true;
         }
 
         /// <summary>A native message "id#$#source#$#type", type being the int of an LBMessageType.</summary>
