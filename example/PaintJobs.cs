@@ -78,7 +78,14 @@ namespace Example
                 + ", right half (48,32) " + manager.ColorTest(At(48, 32), null) + ", off the canvas (-4,32) " + manager.ColorTest(At(-4, 32), null));
             var painter = manager.Painter.SelfComponent;
             manager.PType = TexturePainterManager.PaintTypes.None;
-            Console.WriteLine("PType = None: painter removed " + !painter + ", manager still there " + (bool)manager + ", PType " + manager.PType);
+            manager.ClickDraw(At(16, 32), null);
+            Console.WriteLine("PType = None: painter removed " + !painter + ", manager still there " + (bool)manager + ", PType " + manager.PType
+                + ", Painter " + (manager.Painter == null ? "none" : "kept") + ", tap (16,32) " + Pixel(16, 32) + ", ColorTest " + manager.ColorTest(At(16, 32), null));
+            manager.CanvasColor = Color.black;
+            manager.PType = TexturePainterManager.PaintTypes.Spray;
+            manager.ClearCanvas();
+            manager.ClickDraw(At(16, 32), null);
+            Console.WriteLine("CanvasColor black, PType = Spray -> " + manager.Painter.GetType().Name + ": (48,32) " + Pixel(48, 32) + ", tap (16,32) " + Pixel(16, 32));
         }
 
         /// <summary>The screen point over canvas pixel coordinates (x, y), counted from the bottom left.</summary>

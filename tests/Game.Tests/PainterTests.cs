@@ -199,5 +199,32 @@ namespace Game.Tests
             Assert.Same(line, manager.InitPainterType(PaintTypes.Line));
             Assert.True(bucket.SelfComponent == null && line.SelfComponent);
         }
+
+        [Fact]
+        public void TheCanvasColorReachesEveryNewPainter()
+        {
+            manager.CanvasColor = Color.black;
+            manager.PType = PaintTypes.Line;
+            Assert.Equal(Color.black, Pixel(32, 32));
+            var param = manager.Painter;
+            param.CanvasColor = Color.blue;
+            manager.InitPainterType<SprayPainter>(param).ClearCanvas();
+            Assert.Equal(Color.blue, Pixel(32, 32));
+        }
+
+        [Fact]
+        public void AfterTypeNoneThereIsNoPainterUntilTheNextType()
+        {
+            manager.PType = PaintTypes.Line;
+            manager.MaskTex = Square(64);
+            Assert.True(manager.ColorTest(At(32, 32), null));
+            manager.PType = PaintTypes.None;
+            Tap(32, 32);
+            Assert.Equal((null, false, Color.white), (manager.Painter, manager.ColorTest(At(32, 32), null), Pixel(32, 32)));
+            manager.PType = PaintTypes.Spray;
+            Tap(32, 32);
+            Assert.IsType<SprayPainter>(manager.Painter);
+            Assert.NotEqual(Color.white, Pixel(32, 32));
+        }
     }
 }

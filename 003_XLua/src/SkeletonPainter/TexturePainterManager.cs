@@ -337,6 +337,8 @@ namespace SkeletonPainter
                     default:
                         if (_iPainter != null)
                             Destroy(_iPainter.SelfComponent);
+                        _iPainter = null;
+                        m_inited = false;
                         _pType = PaintTypes.None;
                         break;
                 }
@@ -377,11 +379,12 @@ namespace SkeletonPainter
                     return InitPainterType<BucketPainter>();
                 case PaintTypes.Spray:
                     return InitPainterType<SprayPainter>();
-                // The default branch only destroys the painter component and keeps _iPainter
-                // unchanged.
+                // The default branch destroys the painter component; after it there is no painter.
                 default:
                     if (_iPainter != null)
                         Destroy(_iPainter.SelfComponent);
+                    _iPainter = null;
+                    m_inited = false;
                     return null;
             }
         }
@@ -678,6 +681,7 @@ namespace SkeletonPainter
             _iPainter.SortingLayerName = painterParam.SortingLayerName;
             _iPainter.SortingOrder = painterParam.SortingOrder;
             _iPainter.CanvasSize = painterParam.CanvasSize;
+            _iPainter.CanvasColor = painterParam.CanvasColor;
             _iPainter.CullMode = painterParam.CullMode;
             _iPainter.Rt = painterParam.Rt;
             _iPainter.CanvasMat = painterParam.CanvasMat;
@@ -705,6 +709,7 @@ namespace SkeletonPainter
             _iPainter.SortingLayerName = sortingLayerName;
             _iPainter.SortingOrder = sortingOrder;
             _iPainter.CanvasSize = canvasSize;
+            _iPainter.CanvasColor = canvasColor;
             _iPainter.CullMode = cullMode;
             _iPainter.Rt = rt;
             _iPainter.CanvasMat = canvasMat;
