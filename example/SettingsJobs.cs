@@ -24,6 +24,7 @@ namespace Example
             Console.WriteLine("labels: " + string.Join(", ", Container(panel).Cast<Transform>()
                 .Where(t => t.childCount > 1).Select(t => t.name + "=\"" + t.GetChild(1).GetComponent<Text>().text + "\"")));
             Console.WriteLine("store label \"" + Label(panel, "store") + "\", purchased badge shown: " + Container(panel).Find("store/purchased").gameObject.activeSelf);
+            Console.WriteLine(Sprites(panel));
             Tap(panel, "home");
             Console.WriteLine("music before: AudioListener.volume=" + AudioListener.volume + " WJSound2D.Mute=" + WJSound2D.Mute + " icon=" + Icon(panel));
             Tap(panel, "music");
@@ -63,6 +64,13 @@ namespace Example
             foreach (var name in new[] { "home", "music", "redeemcode", "privacy" })
                 Console.WriteLine("  " + name + " = \"" + Label(panel, name) + "\"");
             Console.WriteLine("store label \"" + Label(panel, "store") + "\", purchased badge shown: " + Container(panel).Find("store/purchased").gameObject.activeSelf);
+            Console.WriteLine(Sprites(panel));
+
+            Console.WriteLine();
+            TORVILOR.SettingReader.ScriptableObject.isChineseStoreEnable = false;
+            Console.WriteLine("Chinese, isChineseStoreEnable=false (in review)");
+            panel = Open(true, false);
+            Console.WriteLine("store button sprite " + SpriteName(panel, "store") + ", its icon shown: " + Container(panel).Find("store/icon").gameObject.activeSelf);
         }
 
         private static GameSettingPanelScript Open(bool isStore, bool isPurchased)
@@ -79,7 +87,14 @@ namespace Example
 
         private static Transform Container(Component panel) { return panel.transform.Find("container"); }
         private static string Label(Component panel, string name) { return Container(panel).Find(name + "/label").GetComponent<Text>().text; }
-        private static string Icon(Component panel) { var s = Container(panel).Find("music/icon").GetComponent<Image>().sprite; return s ? s.name : "none"; }
+        private static string Icon(Component panel) { return SpriteName(panel, "music/icon"); }
+        private static string SpriteName(Component panel, string path) { var s = Container(panel).Find(path).GetComponent<Image>().sprite; return s ? s.name : "none"; }
+
+        private static string Sprites(Component panel)
+        {
+            return "sprites: store icon " + SpriteName(panel, "store/icon") + ", follow icon " + SpriteName(panel, "follow/icon")
+                + ", purchased badge " + SpriteName(panel, "store/purchased");
+        }
 
         private static void Tap(Component panel, string path)
         {
