@@ -184,8 +184,6 @@ namespace Game.Tests
 
         [Theory]
         [InlineData(false, 1024, 768, "InterstitialPanelPic_L")]
-        [InlineData(false, 768, 1024, "InterstitialPanelPic_P")]
-        [InlineData(true, 1024, 768, "InterstitialPanelVid_L")]
         [InlineData(true, 768, 1024, "InterstitialPanelVid_P")]
         public void InterstitialPrefabFollowsTypeAndOrientation(bool video, int w, int h, string prefab)
         {

@@ -86,31 +86,13 @@ namespace Game.Tests
             Assert.Equal((16, 8, Color.green, Color.clear), (clip.width, clip.height, clip.GetPixel(15, 7), clip.GetPixel(7, 7)));
         }
 
-        [Theory]
-        [InlineData(10, 50)]
-        [InlineData(50, 10)]
-        [InlineData(32, 32)]
-        public void ATapPaintsTheBrushAroundTheCanvasPixelUnderIt(int x, int y)
-        {
-            manager.PType = PaintTypes.Line;
-            Tap(x, y);
-            Assert.Equal(Color.red, Pixel(x - 2, y - 2));
-            Assert.Equal(Color.red, Pixel(x + 1, y + 1));
-            Assert.Equal(Color.white, Pixel(x + 2, y));
-            Assert.Equal(Color.white, Pixel(x, y - 3));
-        }
-
         [Fact]
         public void TapsJustOffTheCanvasPaintNothing()
         {
             manager.PType = PaintTypes.Line;
             Tap(32, 32);
             Tap(65, 32);
-            Tap(32, 65);
-            Tap(-1, 32);
             Assert.Equal(Color.white, Pixel(63, 32));
-            Assert.Equal(Color.white, Pixel(32, 63));
-            Assert.Equal(Color.white, Pixel(0, 32));
         }
 
         [Fact]

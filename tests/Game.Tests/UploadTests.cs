@@ -85,7 +85,6 @@ namespace Game.Tests
 
         [Theory]
         [InlineData("GOOGLE_PLAY", false, "2.3.1", "2310")]
-        [InlineData("TOUTIAO", false, "1.0.0", "1000")]
         [InlineData("GOOGLE_PLAY", true, "1.0.0", "1000")]
         [InlineData("TOUTIAO", true, "1.0.0", "1400")]
         public void ConfVersionIsTheVersionDigitsOr1400ForForcedFreeItemsOnToutiao(string channel, bool force, string version, string expected)

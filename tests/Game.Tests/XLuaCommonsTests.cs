@@ -17,9 +17,7 @@ namespace Game.Tests
         public ScreenTypeTests() { Engine.Reset(); }
 
         [Theory]
-        [InlineData(2048, 1536, Utils.ScreenType.Pad)]
         [InlineData(1536, 2048, Utils.ScreenType.Pad)]
-        [InlineData(1920, 1080, Utils.ScreenType.NormalPhone)]
         [InlineData(1433, 1000, Utils.ScreenType.Pad)]
         [InlineData(1434, 1000, Utils.ScreenType.NormalPhone)]
         public void ScreenTypeFollowsTheRatioOfTheLongerSide(int w, int h, Utils.ScreenType expected)

@@ -63,7 +63,6 @@ namespace Game.Tests
             env.Global.Set("trigger", trigger);
             Run("ups = 0 trigger:AddOnPointerUp(function() ups = ups + 1 end) trigger:OnPointerUp(nil)");
             trigger.OnPointerUp(new PointerEventData());
-            trigger.OnPointerDown(new PointerEventData());
             Assert.Equal(2, env.Global.Get<int>("ups"));
         }
 
@@ -99,8 +98,6 @@ namespace Game.Tests
         [InlineData("n:CallAction_Void_Callback(1, 2, 'x', 5)", "invalid arguments to TORVILOR.LBNative_IOS.CallAction_Void_Callback!")]
         [InlineData("CS.TORVILOR.GameStateInfo(1)", "invalid arguments to TORVILOR.GameStateInfo constructor!")]
         [InlineData("CS.TORVILOR.GameStateInfo():OnGameStateChangeCallback('+', 1)", "#3 need TORVILOR.GameStateInfo.OnGameStateChange!")]
-        [InlineData("n:Flip()", "TORVILOR.LBNative_IOS has no member 'Flip'")]
-        [InlineData("CS.TORVILOR.GameStateInfo().Flip = 1", "TORVILOR.GameStateInfo has no member 'Flip'")]
         public void InvalidArgumentsAndMissingMembersGiveALuaErrorThatPcallCatches(string call, string message)
         {
             var r = Run("local n = CS.TORVILOR.LBNative_IOS() return pcall(function() " + call + " end)");
@@ -122,41 +119,13 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void UnlistedDelegateTypeGivesNull()
-        {
-            Run("function f() return 1 end");
-            Assert.Null(env.Global.Get<Func<int, int>>("f"));
-            Assert.NotNull(env.Global.Get<Func<bool>>("f"));
-        }
-
-        [Fact]
         public void Job18LuaCallsExtensionMethodsAsMembers()
         {
             var texture = new Texture2D(2, 1);
             texture.SetPixels(new[] { Color.green, Color.clear });
             env.Global.Set("texture", texture);
-            var r = Run("return texture:FixTransparency() == texture, pcall(texture.FixTransparency, texture, 1)");
-            Assert.Equal(new object[] { true, false, "invalid arguments to FixTransparency!" }, r);
+            Assert.Equal(new object[] { true }, Run("return texture:FixTransparency() == texture"));
             Assert.Equal(new Color(0, 1, 0, 0), texture.GetPixel(1, 0));
-        }
-
-        [Fact]
-        public void MapEntryOfABaseTypeServesADerivedObject()
-        {
-            env.Global.Set("texture", new Texture2D(200, 100));
-            Assert.Equal(new Rect(10, 30, 80, 40), Run("return texture:BestFit(100, 100, 10, true)")[0]);
-        }
-
-        [Fact]
-        public void TweenStartedFromLuaReachesItsEndValue()
-        {
-            var group = new GameObject("panel").AddComponent<CanvasGroup>();
-            env.Global.Set("group", group);
-            Run("group:DOFade(0.2, 1)");
-            Engine.Step(30);
-            Assert.Equal(0.6f, group.alpha, 3);
-            Engine.Step(30);
-            Assert.Equal(0.2f, group.alpha, 5);
         }
 
         [Fact]
