@@ -1,5 +1,4 @@
 // Stand-in for DOTween's shortcuts: DOTween.To, the engine shortcuts, the UI and audio modules and the tween settings.
-using System.Linq;
 using DG.Tweening.Core;
 using DG.Tweening.Plugins.Options;
 using UnityEngine;
@@ -10,22 +9,6 @@ namespace DG.Tweening
 {
     public static class DOTween
     {
-        public static TweenerCore<float, float, FloatOptions> To(DOGetter<float> getter, DOSetter<float> setter, float endValue, float duration) { return Start(null, getter, setter, getter(), endValue, duration, new FloatOptions()); }
-        public static TweenerCore<int, int, NoOptions> To(DOGetter<int> getter, DOSetter<int> setter, int endValue, float duration) { return Start(null, getter, setter, getter(), endValue, duration, new NoOptions()); }
-        public static TweenerCore<string, string, StringOptions> To(DOGetter<string> getter, DOSetter<string> setter, string endValue, float duration) { return Start(null, getter, setter, getter(), endValue, duration, new StringOptions()); }
-        public static TweenerCore<Vector2, Vector2, VectorOptions> To(DOGetter<Vector2> getter, DOSetter<Vector2> setter, Vector2 endValue, float duration) { return Start(null, getter, setter, getter(), endValue, duration, new VectorOptions()); }
-        public static TweenerCore<Vector3, Vector3, VectorOptions> To(DOGetter<Vector3> getter, DOSetter<Vector3> setter, Vector3 endValue, float duration) { return Start(null, getter, setter, getter(), endValue, duration, new VectorOptions()); }
-        public static TweenerCore<Vector4, Vector4, VectorOptions> To(DOGetter<Vector4> getter, DOSetter<Vector4> setter, Vector4 endValue, float duration) { return Start(null, getter, setter, getter(), endValue, duration, new VectorOptions()); }
-        public static TweenerCore<Quaternion, Vector3, QuaternionOptions> To(DOGetter<Quaternion> getter, DOSetter<Quaternion> setter, Vector3 endValue, float duration) { return Start(null, getter, setter, Interpolation.EulerAngles(getter()), endValue, duration, new QuaternionOptions()); }
-        public static TweenerCore<Color, Color, ColorOptions> To(DOGetter<Color> getter, DOSetter<Color> setter, Color endValue, float duration) { return Start(null, getter, setter, getter(), endValue, duration, new ColorOptions()); }
-        public static TweenerCore<Rect, Rect, RectOptions> To(DOGetter<Rect> getter, DOSetter<Rect> setter, Rect endValue, float duration) { return Start(null, getter, setter, getter(), endValue, duration, new RectOptions()); }
-
-        /// <summary>Moves through the waypoints in turn, each segment taking its own duration.</summary>
-        public static TweenerCore<Vector3, Vector3[], Vector3ArrayOptions> ToArray(DOGetter<Vector3> getter, DOSetter<Vector3> setter, Vector3[] endValues, float[] durations)
-        {
-            return Start(null, getter, setter, new[] { getter() }, endValues, durations.Sum(), new Vector3ArrayOptions { durations = durations });
-        }
-
         internal static TweenerCore<T1, T2, TO> Start<T1, T2, TO>(object target, DOGetter<T1> getter, DOSetter<T1> setter, T2 startValue, T2 endValue, float duration, TO options) where TO : struct
         {
             return new TweenerCore<T1, T2, TO>(target, getter, setter, startValue, endValue, duration) { plugOptions = options };

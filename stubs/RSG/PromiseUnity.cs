@@ -37,7 +37,7 @@ namespace RSG
                 var value = promise.Value as T;
                 if (value == null && promise.Value is GameObject go && typeof(Component).IsAssignableFrom(typeof(T))) value = go.GetComponent(typeof(T)) as T;
                 callback(value);
-            }, e => { });
+            });
             return promise;
         }
     }
