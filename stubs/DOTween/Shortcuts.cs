@@ -1,4 +1,4 @@
-// Stand-in for DOTween's shortcuts: DOTween.To, the engine shortcuts, the UI and audio modules and the tween settings.
+// Stand-in for DOTween's shortcuts: the engine shortcuts, the UI and audio modules and the tween settings.
 using DG.Tweening.Core;
 using DG.Tweening.Plugins.Options;
 using UnityEngine;

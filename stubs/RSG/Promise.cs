@@ -1,4 +1,4 @@
-// Stand-in for RSG promises (C-Sharp-Promise): a promise is resolved or rejected once and runs its handlers then.
+// Stand-in for RSG promises (C-Sharp-Promise): a promise is resolved once and runs its handlers then.
 using System;
 using System.Collections.Generic;
 

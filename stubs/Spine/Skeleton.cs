@@ -1,4 +1,4 @@
-// Stand-in for the Spine runtime's skeleton model: bones and slots with their setup pose, attachments, animations and track entries.
+// Stand-in for the Spine runtime's skeleton model: bones and slots, attachments, animations and track entries.
 using System.Collections.Generic;
 
 namespace Spine
