@@ -17,7 +17,6 @@ namespace MoreGame
 
         public string url
         {
-            get { return mUrl; }
             set
             {
                 mUrl = value;

@@ -7,7 +7,6 @@ namespace TORVILOR
     public class LBNative_IOS
     {
         /// <summary>Stand-in settings: what the device and store would answer.</summary>
-        public int NativeAndroidVersion;
         public bool UseNewAndroidAdRule;
         public string DeviceType = "iPhone";
         public string CompassBIStyleDeviceType = "phone";
@@ -36,7 +35,7 @@ namespace TORVILOR
             return false;
         }
 
-        public void SetTorvilorNativeAndroidVersion(int ver = 0) { NativeAndroidVersion = ver; Print("SetTorvilorNativeAndroidVersion " + ver); }
+        public void SetTorvilorNativeAndroidVersion(int ver = 0) { Print("SetTorvilorNativeAndroidVersion " + ver); }
         public bool IsUseNewAndroidAdRule() { Print("IsUseNewAndroidAdRule " + UseNewAndroidAdRule); return UseNewAndroidAdRule; }
         public void CheckIapPurchaseFinish() { Print("CheckIapPurchaseFinish (nothing pending)"); }
         public string GetThisAppVerName() { Print("GetThisAppVerName " + Application.version); return Application.version; }

@@ -22,15 +22,14 @@ namespace UnityEngine
     {
         public static bool isDebugBuild { get; set; }
         public static void Log(object message) { Console.WriteLine(message); }
-        public static void LogWarning(object message) { Console.WriteLine("[warning] " + message); }
         public static void LogError(object message) { Console.WriteLine("[error] " + message); }
         public static void LogException(Exception exception) { Console.WriteLine("[exception] " + exception); }
     }
 
-    public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16 }
+    public enum RuntimePlatform { Android = 11 }
     public enum DeviceType { Unknown, Handheld, Console, Desktop }
     public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
-    public enum SystemLanguage { Chinese = 6, English = 10, French = 14, German = 15, Japanese = 22, Korean = 23, Spanish = 34, ChineseSimplified = 40, ChineseTraditional = 41, Unknown = 42 }
+    public enum SystemLanguage { Chinese = 6, English = 10, ChineseSimplified = 40, ChineseTraditional = 41 }
 
     public static class Application
     {
@@ -38,10 +37,8 @@ namespace UnityEngine
         public static string version { get; set; } = "1.0.0";
         public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
         public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
-        public static bool isEditor { get { return false; } }
         public static string dataPath { get; set; } = Path.Combine(AppContext.BaseDirectory, "Data");
         public static string persistentDataPath { get; set; } = Path.Combine(Path.GetTempPath(), "unity-persistent");
-        public static void OpenURL(string url) { Console.WriteLine("[native] OpenURL " + url); }
     }
 
     public static class SystemInfo

@@ -6,14 +6,10 @@ namespace UnityEngine
         public AudioClip clip { get; set; }
         public float volume { get; set; } = 1f;
         public float pitch { get; set; } = 1f;
-        public bool isPlaying { get; private set; }
         public void Play()
         {
-            isPlaying = clip != null;
             if (clip != null) Debug.Log("[audio] play " + clip.name);
         }
-        public void PlayOneShot(AudioClip clip) { if (clip != null) Debug.Log("[audio] play " + clip.name); }
-        public void Stop() { isPlaying = false; }
     }
 
     public static class AudioListener

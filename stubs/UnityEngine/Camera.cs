@@ -5,10 +5,7 @@ namespace UnityEngine
 {
     public partial class Camera : Behaviour
     {
-        public bool orthographic { get; set; } = true;
         public float orthographicSize { get; set; } = 5f;
-        public int pixelWidth { get { return Screen.width; } }
-        public int pixelHeight { get { return Screen.height; } }
         public float aspect { get { return (float)Screen.width / Screen.height; } }
 
         /// <summary>The first enabled camera tagged MainCamera.</summary>
@@ -32,11 +29,5 @@ namespace UnityEngine
         }
     }
 
-    public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
-
-    public partial class Canvas : Behaviour
-    {
-        public RenderMode renderMode { get; set; }
-        public Camera worldCamera { get; set; }
-    }
+    public partial class Canvas : Behaviour { }
 }

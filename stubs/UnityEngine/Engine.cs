@@ -64,7 +64,5 @@ namespace UnityEngine
         public static int frameCount { get; internal set; }
         public static float deltaTime { get; internal set; } = 1f / 60f;
         public static float time { get; internal set; }
-        public static float unscaledDeltaTime { get { return deltaTime; } }
-        public static float timeScale { get; set; } = 1f;
     }
 }

@@ -29,7 +29,6 @@ namespace UnityEngine
         }
 
         public Transform transform { get { return (Transform)components[0]; } }
-        public GameObject gameObject { get { return this; } }
         public int layer { get; set; }
         public string tag { get; set; } = "Untagged";
         public bool activeSelf { get { return m_active; } }
@@ -78,20 +77,11 @@ namespace UnityEngine
             return default(T);
         }
 
-        /// <summary>Finds an active object by name or by a path such as "Root/Child".</summary>
+        /// <summary>Finds an active object by name, a root first.</summary>
         public static GameObject Find(string name)
         {
-            var parts = name.Trim('/').Split('/');
-            foreach (var root in Engine.roots.ToArray())
-            {
-                if (root.name != parts[0] || !root.activeInHierarchy) continue;
-                if (parts.Length == 1) return root;
-                var t = root.transform.Find(string.Join("/", parts.Skip(1)));
-                if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
-            }
-            if (parts.Length == 1)
-                return Engine.roots.SelectMany(r => r.SelfAndDescendants()).FirstOrDefault(g => g.name == name && g.activeInHierarchy);
-            return null;
+            return Engine.roots.FirstOrDefault(r => r.name == name && r.activeInHierarchy)
+                ?? Engine.roots.SelectMany(r => r.SelfAndDescendants()).FirstOrDefault(g => g.name == name && g.activeInHierarchy);
         }
 
         internal IEnumerable<GameObject> SelfAndDescendants()

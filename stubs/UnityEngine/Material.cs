@@ -19,13 +19,11 @@ namespace UnityEngine
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
 
-        public bool HasProperty(string name) { return props.ContainsKey(name); }
         public void SetTexture(string name, Texture value) { props[name] = value; }
         public Texture GetTexture(string name) { return props.TryGetValue(name, out var v) ? v as Texture : null; }
         public void SetFloat(string name, float value) { props[name] = value; }
         public float GetFloat(string name) { return props.TryGetValue(name, out var v) ? System.Convert.ToSingle(v) : 0f; }
         public void SetInt(string name, int value) { props[name] = (float)value; }
-        public int GetInt(string name) { return (int)GetFloat(name); }
         public void SetColor(string name, Color value) { props[name] = value; }
         public Color GetColor(string name) { return props.TryGetValue(name, out var v) && v is Color c ? c : Color.white; }
         public void SetVector(string name, Vector4 value) { props[name] = value; }

@@ -22,7 +22,6 @@ namespace UnityEngine
         public override bool Equals(object other) { return other is Object o ? this == o : other == null && !this; }
         public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }
-        public int GetInstanceID() { return GetHashCode(); }
 
         /// <summary>Copies the object; engine types with own data (pixels, properties) deepen the copy.</summary>
         internal virtual Object CloneObject() { return (Object)MemberwiseClone(); }
@@ -52,7 +51,6 @@ namespace UnityEngine
             else if (obj is Component c) c.DestroyComponent();
             else obj.destroyed = true;
         }
-        public static void Destroy(Object obj, float t) { Destroy(obj); }
         public static void DestroyImmediate(Object obj) { Destroy(obj); }
         public static void DontDestroyOnLoad(Object target) { }
 

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 
 namespace UnityEngine.Rendering
 {
-    public enum CullMode { Off = 0, Front = 1, Back = 2 }
-    public enum BlendMode { Zero = 0, One = 1, SrcAlpha = 5, OneMinusSrcAlpha = 10 }
+    public enum CullMode { Back = 2 }
+    public enum BlendMode { One = 1, SrcAlpha = 5, OneMinusSrcAlpha = 10 }
 }
 
 namespace UnityEngine
@@ -16,14 +16,10 @@ namespace UnityEngine
     {
         /// <summary>The target that GL.Clear, Graphics.DrawTexture and Texture2D.ReadPixels use.</summary>
         public static RenderTexture active { get; set; }
-        public int depth { get; private set; }
-        public RenderTextureFormat format { get; private set; }
         public bool useMipMap { get; set; }
 
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format)
         {
-            this.depth = depth;
-            this.format = format;
             Allocate(width, height);
         }
 

@@ -25,7 +25,7 @@ namespace UnityEngine
         }
     }
 
-    public class WWW : CustomYieldInstruction, IDisposable
+    public class WWW : CustomYieldInstruction
     {
         private readonly Task task;
         private byte[] m_bytes;
@@ -87,7 +87,5 @@ namespace UnityEngine
                 return new Texture2D(w, h) { name = url };
             }
         }
-
-        public void Dispose() { }
     }
 }

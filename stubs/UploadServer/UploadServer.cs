@@ -13,7 +13,7 @@ namespace UploadServer
     /// <summary>One request as the server received it.</summary>
     public sealed class Received
     {
-        public string Method, Url, Path, ContentType, Body;
+        public string Method, Url, Path, Body;
         public readonly Dictionary<string, string> Fields = new Dictionary<string, string>();
         /// <summary>Uploaded files by file name.</summary>
         public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
@@ -72,7 +72,7 @@ namespace UploadServer
             headers.TryGetValue("Content-Type", out type);
 
             var url = new Uri(new Uri(Url), start[1]);
-            var r = new Received { Method = start[0], Url = url.ToString(), Path = url.AbsolutePath, ContentType = type };
+            var r = new Received { Method = start[0], Url = url.ToString(), Path = url.AbsolutePath };
             if (type != null && type.StartsWith("multipart/form-data")) ReadParts(body, type, r);
             else r.Body = Encoding.UTF8.GetString(body);
             lock (received) received.Add(r);

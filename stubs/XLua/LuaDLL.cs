@@ -53,9 +53,7 @@ namespace XLua.LuaDLL
         [DllImport(DLL)] public static extern void lua_rawset(IntPtr L, int idx);
         [DllImport(DLL)] public static extern int lua_rawgeti(IntPtr L, int idx, long n);
         [DllImport(DLL)] public static extern void lua_rawseti(IntPtr L, int idx, long n);
-        [DllImport(DLL)] public static extern IntPtr lua_setupvalue(IntPtr L, int funcindex, int n);
         [DllImport(DLL)] public static extern int luaL_ref(IntPtr L, int t);
-        [DllImport(DLL)] public static extern void luaL_unref(IntPtr L, int t, int r);
         [DllImport(DLL)] static extern int luaL_loadbufferx(IntPtr L, byte[] buff, UIntPtr size, string name, string mode);
         [DllImport(DLL)] public static extern int lua_pcallk(IntPtr L, int nargs, int nresults, int errfunc, IntPtr ctx, IntPtr k);
 

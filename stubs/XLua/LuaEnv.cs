@@ -39,7 +39,7 @@ namespace XLua
             }
         }
 
-        public object[] DoString(string chunk, string chunkName = "chunk", LuaTable env = null)
+        public object[] DoString(string chunk, string chunkName = "chunk")
         {
             IntPtr L = rawL;
             if (L == IntPtr.Zero) throw new InvalidOperationException("the LuaEnv has been disposed");
@@ -47,11 +47,6 @@ namespace XLua
             LuaAPI.lua_rawgeti(L, LuaAPI.LUA_REGISTRYINDEX, errorFuncRef);
             int errFunc = top + 1;
             if (LuaAPI.luaL_loadbuffer(L, chunk, chunkName) != 0) Fail(L, top);
-            if (env != null)
-            {
-                env.Push(L);
-                if (LuaAPI.lua_setupvalue(L, -2, 1) == IntPtr.Zero) LuaAPI.lua_pop(L, 1);
-            }
             if (LuaAPI.lua_pcall(L, 0, LuaAPI.LUA_MULTRET, errFunc) != 0) Fail(L, top);
             object[] results = new object[LuaAPI.lua_gettop(L) - errFunc];
             for (int i = 0; i < results.Length; i++)

@@ -4,7 +4,7 @@ using LuaAPI = XLua.LuaDLL.Lua;
 
 namespace XLua
 {
-    public class LuaTable : IDisposable
+    public class LuaTable
     {
         internal int luaReference;
         internal readonly LuaEnv luaEnv;
@@ -58,18 +58,6 @@ namespace XLua
             {
                 LuaAPI.lua_settop(L, top);
             }
-        }
-
-        public void Dispose()
-        {
-            if (luaReference > 0 && luaEnv.rawL != IntPtr.Zero)
-                LuaAPI.luaL_unref(luaEnv.rawL, LuaAPI.LUA_REGISTRYINDEX, luaReference);
-            luaReference = 0;
-        }
-
-        public override string ToString()
-        {
-            return "table :" + luaReference;
         }
     }
 }

@@ -12,6 +12,5 @@ namespace XLua
         LUA_TTABLE = 5,
         LUA_TFUNCTION = 6,
         LUA_TUSERDATA = 7,
-        LUA_TTHREAD = 8,
     }
 }

@@ -7,7 +7,6 @@ namespace XLua
 {
     public static class Utils
     {
-        public const int OBJ_META_IDX = -4;
         public const int METHOD_IDX = -3;
         public const int GETTER_IDX = -2;
         public const int SETTER_IDX = -1;
