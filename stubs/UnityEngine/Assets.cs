@@ -6,29 +6,22 @@ namespace UnityEngine
 {
     public class ScriptableObject : Object
     {
-        public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
         public static ScriptableObject CreateInstance(Type type) { return (ScriptableObject)Activator.CreateInstance(type, true); }
     }
 
     public class TextAsset : Object
     {
         private readonly byte[] m_bytes;
-        public TextAsset(string text) : this(Encoding.UTF8.GetBytes(text)) { }
         internal TextAsset(byte[] bytes) { m_bytes = bytes; }
         public string text { get { return Encoding.UTF8.GetString(m_bytes); } }
-        public byte[] bytes { get { return m_bytes; } }
     }
 
     public class Font : Object { }
 
-    public class AudioClip : Object
-    {
-        public float length { get; internal set; }
-    }
+    public class AudioClip : Object { }
 
-    public enum FilterMode { Point, Bilinear, Trilinear }
-    public enum TextureFormat { Alpha8 = 1, RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
-    public enum TextureWrapMode { Repeat, Clamp }
+    public enum FilterMode { Point, Bilinear }
+    public enum TextureFormat { RGB24 = 3, RGBA32 = 4 }
 
     /// <summary>A texture holds its pixels (bottom row first, as in Unity).</summary>
     public partial class Texture : Object
@@ -37,7 +30,6 @@ namespace UnityEngine
         public virtual int width { get; internal set; }
         public virtual int height { get; internal set; }
         public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
-        public TextureWrapMode wrapMode { get; set; } = TextureWrapMode.Clamp;
 
         internal void Allocate(int w, int h)
         {
@@ -77,16 +69,14 @@ namespace UnityEngine
             for (int i = 0; i < pixels.Length && i < colors.Length; i++) pixels[i] = format == TextureFormat.RGB24 ? new Color(colors[i].r, colors[i].g, colors[i].b, 1) : colors[i];
         }
         public void Apply() { }
-        public void Apply(bool updateMipmaps) { }
     }
 
     public class Sprite : Object
     {
-        public Texture2D texture { get; private set; }
         public Rect rect { get; private set; }
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
         {
-            return new Sprite { texture = texture, rect = rect, name = texture.name };
+            return new Sprite { rect = rect, name = texture.name };
         }
     }
 }

@@ -14,13 +14,9 @@ namespace UnityEngine
         /// <summary>A component's name is its GameObject's name.</summary>
         public override string name { get { return m_gameObject != null ? m_gameObject.name : base.name; } set { if (m_gameObject != null) m_gameObject.name = value; else base.name = value; } }
         public Transform transform { get { return m_gameObject.transform; } }
-        public string tag { get { return gameObject.tag; } }
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
-        public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
         public T GetComponentInParent<T>() { return gameObject.GetComponentInParent<T>(); }
         public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
-        public T[] GetComponentsInChildren<T>() { return gameObject.GetComponentsInChildren<T>(); }
 
         internal void AwakeOnce()
         {
@@ -65,9 +61,6 @@ namespace UnityEngine
             co.MoveNext();
             return co;
         }
-        public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
-        public void StopAllCoroutines() { foreach (var co in Engine.coroutines) if (co.owner == this) co.done = true; }
-        public static void print(object message) { Debug.Log(message); }
     }
 
     public class YieldInstruction { }
@@ -78,14 +71,9 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
 
-    public class WaitForEndOfFrame : YieldInstruction { }
-
-    public abstract class CustomYieldInstruction : IEnumerator
+    public abstract class CustomYieldInstruction
     {
         public abstract bool keepWaiting { get; }
-        public object Current { get { return null; } }
-        public bool MoveNext() { return keepWaiting; }
-        public void Reset() { }
     }
 
     /// <summary>A running coroutine: nested IEnumerators run as a stack; yielded values wait as in Unity.</summary>
@@ -124,7 +112,7 @@ namespace UnityEngine
                 catch (Exception e) { Debug.LogException(e); done = true; return false; }
                 if (!more) { stack.Pop(); continue; }
                 var y = top.Current;
-                if (y is IEnumerator nested && !(y is CustomYieldInstruction)) { stack.Push(nested); continue; }
+                if (y is IEnumerator nested) { stack.Push(nested); continue; }
                 waitingOn = y;
                 if (y is WaitForSeconds w) resumeAt = Time.time + w.seconds;
                 return true;

@@ -8,45 +8,21 @@ namespace UnityEngine.Events
     public delegate void UnityAction();
     public delegate void UnityAction<T0>(T0 arg0);
 
-    public class UnityEvent
-    {
-        private readonly List<UnityAction> calls = new List<UnityAction>();
-        public void AddListener(UnityAction call) { calls.Add(call); }
-        public void RemoveListener(UnityAction call) { calls.Remove(call); }
-        public void Invoke() { foreach (var c in calls.ToArray()) c(); }
-    }
-
     public abstract class UnityEvent<T0>
     {
         private readonly List<UnityAction<T0>> calls = new List<UnityAction<T0>>();
         public void AddListener(UnityAction<T0> call) { calls.Add(call); }
-        public void RemoveListener(UnityAction<T0> call) { calls.Remove(call); }
         public void Invoke(T0 arg0) { foreach (var c in calls.ToArray()) c(arg0); }
     }
 }
 
 namespace UnityEngine.EventSystems
 {
-    public class BaseEventData
-    {
-        public GameObject selectedObject { get; set; }
-    }
+    public class BaseEventData { }
 
-    public class PointerEventData : BaseEventData
-    {
-        public Vector2 position { get; set; }
-        public Vector2 delta { get; set; }
-        public bool dragging { get; set; }
-        public GameObject pointerPress { get; set; }
-    }
+    public class PointerEventData : BaseEventData { }
 
-    public enum MoveDirection { Left, Up, Right, Down, None }
-
-    public class AxisEventData : BaseEventData
-    {
-        public Vector2 moveVector { get; set; }
-        public MoveDirection moveDir { get; set; }
-    }
+    public class AxisEventData : BaseEventData { }
 
     public enum EventTriggerType
     {

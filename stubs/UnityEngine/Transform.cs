@@ -18,8 +18,6 @@ namespace UnityEngine
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
         public Transform root { get { var t = this; while (t.m_parent != null) t = t.m_parent; return t; } }
-        public int GetSiblingIndex() { return m_parent == null ? 0 : m_parent.children.IndexOf(this); }
-        public void SetAsLastSibling() { if (m_parent != null) { m_parent.children.Remove(this); m_parent.children.Add(this); } }
         public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 
         public void SetParent(Transform p) { SetParent(p, true); }
@@ -58,7 +56,6 @@ namespace UnityEngine
             get { return m_parent == null ? localPosition : m_parent.TransformPoint(localPosition); }
             set { localPosition = m_parent == null ? value : m_parent.InverseTransformPoint(value); }
         }
-        public Quaternion rotation { get { return m_parent == null ? localRotation : m_parent.rotation * localRotation; } }
         public Vector3 lossyScale
         {
             get
@@ -99,11 +96,6 @@ namespace UnityEngine
         public Vector2 pivot { get; set; } = new Vector2(0.5f, 0.5f);
         public Vector2 anchorMin { get; set; } = new Vector2(0.5f, 0.5f);
         public Vector2 anchorMax { get; set; } = new Vector2(0.5f, 0.5f);
-        public Vector2 anchoredPosition
-        {
-            get { return new Vector2(localPosition.x, localPosition.y); }
-            set { localPosition = new Vector3(value.x, value.y, localPosition.z); }
-        }
         public Rect rect { get { return new Rect(-pivot.x * sizeDelta.x, -pivot.y * sizeDelta.y, sizeDelta.x, sizeDelta.y); } }
 
         internal override void CopyFrom(Transform other)

@@ -18,10 +18,8 @@ namespace UnityEngine
         public static Color operator +(Color x, Color y) { return new Color(x.r + y.r, x.g + y.g, x.b + y.b, x.a + y.a); }
         public static Color operator -(Color x, Color y) { return new Color(x.r - y.r, x.g - y.g, x.b - y.b, x.a - y.a); }
         public static Color operator *(Color x, float d) { return new Color(x.r * d, x.g * d, x.b * d, x.a * d); }
-        public static Color operator *(Color x, Color y) { return new Color(x.r * y.r, x.g * y.g, x.b * y.b, x.a * y.a); }
         public static bool operator ==(Color x, Color y) { return Math.Abs(x.r - y.r) < 1e-3f && Math.Abs(x.g - y.g) < 1e-3f && Math.Abs(x.b - y.b) < 1e-3f && Math.Abs(x.a - y.a) < 1e-3f; }
         public static bool operator !=(Color x, Color y) { return !(x == y); }
-        public static implicit operator Vector4(Color c) { return new Vector4(c.r, c.g, c.b, c.a); }
         public override bool Equals(object o) { return o is Color c && c == this; }
         public override int GetHashCode() { return r.GetHashCode() ^ (g.GetHashCode() << 2) ^ (b.GetHashCode() >> 2) ^ a.GetHashCode(); }
         public override string ToString() { return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
@@ -31,7 +29,6 @@ namespace UnityEngine
     {
         public byte r, g, b, a;
         public Color32(byte r, byte g, byte b, byte a) { this.r = r; this.g = g; this.b = b; this.a = a; }
-        public static implicit operator Color(Color32 c) { return new Color(c.r / 255f, c.g / 255f, c.b / 255f, c.a / 255f); }
         public static implicit operator Color32(Color c)
         {
             return new Color32(To8(c.r), To8(c.g), To8(c.b), To8(c.a));
@@ -54,7 +51,6 @@ namespace UnityEngine
         public Vector2 size { get { return new Vector2(m_width, m_height); } }
         public Vector2 center { get { return new Vector2(x + m_width / 2, y + m_height / 2); } }
         public bool Contains(Vector2 p) { return p.x >= xMin && p.x < xMax && p.y >= yMin && p.y < yMax; }
-        public bool Contains(Vector3 p) { return Contains((Vector2)p); }
         public static bool operator ==(Rect a, Rect b) { return a.x == b.x && a.y == b.y && a.m_width == b.m_width && a.m_height == b.m_height; }
         public static bool operator !=(Rect a, Rect b) { return !(a == b); }
         public override bool Equals(object o) { return o is Rect r && r == this; }
@@ -68,7 +64,6 @@ namespace UnityEngine
         public const float PI = (float)Math.PI;
         public const float Deg2Rad = PI / 180f;
         public static float Abs(float f) { return Math.Abs(f); }
-        public static int Abs(int v) { return Math.Abs(v); }
         public static float Min(float a, float b) { return a < b ? a : b; }
         public static int Min(int a, int b) { return a < b ? a : b; }
         public static float Max(float a, float b) { return a > b ? a : b; }
@@ -77,14 +72,8 @@ namespace UnityEngine
         public static int Clamp(int v, int min, int max) { return v < min ? min : v > max ? max : v; }
         public static float Clamp01(float v) { return Clamp(v, 0f, 1f); }
         public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
-        public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
-        public static float Sin(float f) { return (float)Math.Sin(f); }
-        public static float Cos(float f) { return (float)Math.Cos(f); }
         public static float Floor(float f) { return (float)Math.Floor(f); }
         public static int FloorToInt(float f) { return (int)Math.Floor(f); }
-        public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
-        public static int RoundToInt(float f) { return (int)Math.Round(f, MidpointRounding.ToEven); }
-        public static float Round(float f) { return (float)Math.Round(f, MidpointRounding.ToEven); }
         public static float Repeat(float t, float length) { return Clamp(t - Floor(t / length) * length, 0, length); }
     }
 
@@ -94,7 +83,5 @@ namespace UnityEngine
         public static void InitState(int seed) { rng = new System.Random(seed); }
         /// <summary>An int in [min, max); max is excluded as in Unity.</summary>
         public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
-        public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }
-        public static float value { get { return (float)rng.NextDouble(); } }
     }
 }
