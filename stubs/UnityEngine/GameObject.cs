@@ -64,9 +64,7 @@ namespace UnityEngine
 
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
         public Component GetComponent(Type type) { return components.FirstOrDefault(c => type.IsInstanceOfType(c)); }
-        public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
         public T GetComponentInChildren<T>() { return SelfAndDescendants().Select(g => g.GetComponent<T>()).FirstOrDefault(c => c != null); }
-        public T[] GetComponentsInChildren<T>() { return SelfAndDescendants().SelectMany(g => g.components.OfType<T>()).ToArray(); }
         public T GetComponentInParent<T>()
         {
             for (var t = transform; t != null; t = t.parent)
