@@ -73,16 +73,22 @@ namespace Example
             WaitFor(() => web.texture != before);
             Console.WriteLine("frame 600: icon changed: " + (web.texture != before));
             ShowIcon(web);
+            for (int frame = 1200; frame <= 2400; frame += 600)
+            {
+                Engine.Step(600);
+                Console.WriteLine("frame " + frame + ":");
+                ShowIcon(web);
+            }
             Object.Destroy(canvas);
         }
 
         private static void ShowIcon(WebImage web)
         {
-            var mark = web.transform.Find("AdCornerMark").GetComponent<RawImage>();
+            var mark = web.transform.Find("AdCornerMark")?.GetComponent<RawImage>();
             var entry = PromoteManager.Instance.icons.First(m => m.icon == web.texture);
             Console.WriteLine("icon: " + web.texture.name + " " + web.texture.width + "x" + web.texture.height + " (entry " + entry.name + " holds it: " + (entry.icon == web.texture) + ")"
                 + ", corner radius " + web.material.GetVector("_WidthHeightRadius").z
-                + "; mark " + mark.texture.name + " " + mark.rectTransform.sizeDelta + " at " + mark.rectTransform.localPosition + " on a 200x200 icon");
+                + "; mark " + (mark != null && mark.gameObject.activeSelf ? mark.texture.name + " " + mark.rectTransform.sizeDelta + " at " + mark.rectTransform.localPosition + " on a 200x200 icon" : "hidden"));
         }
 
         private static void Answer(bool right)

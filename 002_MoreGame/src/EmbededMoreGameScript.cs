@@ -109,6 +109,7 @@ namespace MoreGame
 
             if (mMarker)
             {
+                mMarker.gameObject.SetActive(true);
                 // The texture is reloaded only when its name differs from markType, so repeated
                 // calls from SetGameIcon do not reload the resource each time.
                 if (mMarker.texture == null || mMarker.texture.name != markType)
@@ -169,7 +170,7 @@ namespace MoreGame
             mEventTriggerListener.OnBeginDragging -= OnBeginDrag;
             mEventTriggerListener.OnBeginDragging += OnBeginDrag;
 
-            if (IsShowAdCornerMark)
+            if (IsShowAdCornerMark && mMarker)
             {
                 SetCornerMark();
             }
@@ -280,6 +281,10 @@ namespace MoreGame
             if (IsShowAdCornerMark && model.markType == "ad")
             {
                 SetCornerMark();
+            }
+            else if (mMarker)
+            {
+                mMarker.gameObject.SetActive(false);
             }
 
             _RoundScript.SetRadius((float)model.roundAngle);

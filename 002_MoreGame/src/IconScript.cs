@@ -130,5 +130,13 @@ namespace MoreGame
             }
             t += Time.deltaTime;
         }
+
+        private void OnDestroy()
+        {
+            if (mMat)
+            {
+                Destroy(mMat);
+            }
+        }
     }
 }

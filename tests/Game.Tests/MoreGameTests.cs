@@ -86,6 +86,19 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheAdMarkShowsOnlyOnAdIcons()
+        {
+            PromoteManager.Instance.icons.RemoveAt(2);
+            var web = Icon().GetComponent<WebImage>();
+            for (int i = 0; i < 3; i++)
+            {
+                var mark = web.transform.Find("AdCornerMark");
+                Assert.Equal(PromoteManager.Instance.icons.First(m => m.icon == web.texture).markType == "ad", mark != null && mark.gameObject.activeSelf);
+                Engine.Step(600 - Time.frameCount % 600);
+            }
+        }
+
+        [Fact]
         public void DragIsSwallowedAndTapsComeBackOnTheNext60thFrame()
         {
             var icon = Icon();
