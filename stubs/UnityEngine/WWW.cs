@@ -25,7 +25,7 @@ namespace UnityEngine
         }
     }
 
-    public class WWW : CustomYieldInstruction
+    public class WWW : CustomYieldInstruction, IDisposable
     {
         private readonly Task task;
         private byte[] m_bytes;
@@ -74,6 +74,8 @@ namespace UnityEngine
         public string error { get { return isDone ? m_error : null; } }
         public byte[] bytes { get { return isDone ? m_bytes : new byte[0]; } }
         public string text { get { return System.Text.Encoding.UTF8.GetString(bytes); } }
+        /// <summary>Drops the downloaded data (the client and response are released when the request ends).</summary>
+        public void Dispose() { m_bytes = new byte[0]; }
 
         /// <summary>A texture of the downloaded PNG's size (pixels are not decoded); null when it is no PNG.</summary>
         public Texture2D texture

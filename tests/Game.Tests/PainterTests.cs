@@ -65,6 +65,26 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ATapWithParticlesMarksTheSparkleLayerRedInAnyPenColour()
+        {
+            manager.PenColors = new[] { Color.blue };
+            manager.PType = PaintTypes.GlitterLine;
+            Tap(32, 32);
+            Assert.Equal(Color.red, Texture2DIO.RenderTextureToTexture2D(manager.PMRt, TextureFormat.RGBA32).GetPixel(32, 32));
+        }
+
+        [Fact]
+        public void WithoutPenColoursAStrokeDrawsWhite()
+        {
+            manager.CanvasColor = Color.black;
+            manager.PType = PaintTypes.Line;
+            manager.PenColors = null;
+            manager.Drawing(At(8, 12));
+            manager.Drawing(At(56, 12));
+            Assert.Equal(Color.white, Pixel(30, 12));
+        }
+
+        [Fact]
         public void UndoRedoAndCanvasIoJob()
         {
             manager.PType = PaintTypes.Line;

@@ -343,11 +343,12 @@ namespace SkeletonPainter
         /// <summary>
         /// Samples the mask at the tapped point. If the alpha is above 0.1, that colour becomes the
         /// clip reference, so later strokes stay inside the tapped region. It returns false, and
-        /// leaves the reference unchanged, when the tap misses the canvas or the mask, or when Init
-        /// has not run.
+        /// leaves the reference unchanged, when there is no brush, when the tap misses the canvas or
+        /// the mask, or when Init has not run.
         /// </summary>
         public bool ColorTest(Vector3 screenPos, Camera camera = null)
         {
+            if (m_penTexs == null || m_penTexs.Length <= m_penTexIndex || m_penTexs[m_penTexIndex] == null) return false;
             if (camera == null)
             {
                 camera = Camera.main;
@@ -423,11 +424,14 @@ namespace SkeletonPainter
                     Graphics.DrawTexture(rect, penTex, m_penMat);
                     Graphics.Blit(m_clipRt, m_rt, m_clipMat);
                     Graphics.Blit(m_PMRt, m_clipRt);
-                    // The sparkle layer gets the pen colour when particles are on. Otherwise it
-                    // gets black, which erases sparkle under the new stroke.
+                    // The sparkle layer gets red when particles are on. Otherwise it gets black,
+                    // which erases sparkle under the new stroke.
                     if (m_drawParticle)
                     {
+                        var c = m_penMat.color;
+                        m_penMat.color = MaskC;
                         Graphics.DrawTexture(rect, penTex, m_penMat);
+                        m_penMat.color = c;
                     }
                     else
                     {
@@ -456,7 +460,7 @@ namespace SkeletonPainter
         public virtual void Drawing(Vector3 screenPos, Camera camera = null, bool drawOutside = false)
         {
             if (m_penTexs == null || m_penTexs.Length <= m_penTexIndex || m_penTexs[m_penTexIndex] == null) return;
-            if (m_penColors.Length < 1)
+            if (m_penColors == null || m_penColors.Length < 1)
             {
                 m_penColors = new Color[] {Color.white};
             }

@@ -665,7 +665,10 @@ namespace SkeletonPainter
                 GL.PopMatrix();
                 // Output is RGBA32 so the alpha from clipping is kept, while undo snapshots use
                 // RGB24.
-                return Texture2DIO.RenderTextureToTexture2D(tempMask, TextureFormat.RGBA32);
+                var clipped = Texture2DIO.RenderTextureToTexture2D(tempMask, TextureFormat.RGBA32);
+                DestroyImmediate(tempMask);
+                DestroyImmediate(maskMat);
+                return clipped;
             }
             return Texture2DIO.RenderTextureToTexture2D(rt, TextureFormat.RGBA32);
         }

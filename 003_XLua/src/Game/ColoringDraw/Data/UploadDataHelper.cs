@@ -227,7 +227,7 @@ namespace Game.ColoringDraw.Data
             WWW w = new WWW(url);
             yield return w;
 
-            if (w.isDone)
+            if (string.IsNullOrEmpty(w.error))
             {
                 Debug.Log("Post successed!" + url);
 
@@ -253,6 +253,7 @@ namespace Game.ColoringDraw.Data
             }
 
             Debug.Log(w.text);
+            w.Dispose();
         }
 
         static string CreateGetData(string url, Dictionary<string, object> formData)
@@ -289,7 +290,7 @@ namespace Game.ColoringDraw.Data
             WWW w = new WWW(getData);
             yield return w;
 
-            if (w.isDone)
+            if (string.IsNullOrEmpty(w.error))
             {
                 Debug.Log("Post successed!");
             }
@@ -299,6 +300,7 @@ namespace Game.ColoringDraw.Data
             }
 
             Debug.Log(w.text);
+            w.Dispose();
         }
 
         static IEnumerator Post(string url, WWWForm form)
@@ -306,7 +308,7 @@ namespace Game.ColoringDraw.Data
             WWW w = new WWW(url, form);
             yield return w;
 
-            if (w.isDone)
+            if (string.IsNullOrEmpty(w.error))
             {
                 Debug.Log("Post successed! " + url);
             }
@@ -316,6 +318,7 @@ namespace Game.ColoringDraw.Data
             }
 
             Debug.Log(w.text);
+            w.Dispose();
         }
 
         static IEnumerator Post(string url, byte[] bytes, Hashtable headers)
@@ -323,7 +326,7 @@ namespace Game.ColoringDraw.Data
             WWW w = new WWW(url, bytes, headers);
             yield return w;
 
-            if (w.isDone)
+            if (string.IsNullOrEmpty(w.error))
             {
                 Debug.Log("Post successed! " + url);
             }
@@ -333,6 +336,7 @@ namespace Game.ColoringDraw.Data
             }
 
             Debug.Log(w.text);
+            w.Dispose();
         }
 
         private static bool JsonToString(object json, out string str)
