@@ -359,9 +359,9 @@ namespace SkeletonPainter
             {
                 var penTex = m_penTexs[m_penTexIndex];
                 screenPos = new Vector3(uv.x * m_canvasSize.x, (1 - uv.y) * m_canvasSize.y, 0);
-                float r = penTex.width * m_brushScale;
-                float q = penTex.height * m_brushScale;
-                var rect = new Rect(screenPos.x - r * 0.5f, screenPos.y - q * 0.5f, r, q);
+                float width = penTex.width * m_brushScale;
+                float height = penTex.height * m_brushScale;
+                var rect = new Rect(screenPos.x - width * 0.5f, screenPos.y - height * 0.5f, width, height);
                 m_uv.width = m_canvasSize.x;
                 m_uv.height = m_canvasSize.y;
                 if (Intersect(ref rect, ref m_uv))
@@ -405,9 +405,9 @@ namespace SkeletonPainter
                 var penTex = m_penTexs[m_penTexIndex];
                 // Flips v because the pixel matrix below puts y = 0 at the top of the canvas.
                 screenPos = new Vector3(uv.x * m_canvasSize.x, (1 - uv.y) * m_canvasSize.y, 0);
-                float r = penTex.width * m_brushScale;
-                float q = penTex.height * m_brushScale;
-                var rect = new Rect(screenPos.x - r * 0.5f, screenPos.y - q * 0.5f, r, q);
+                float width = penTex.width * m_brushScale;
+                float height = penTex.height * m_brushScale;
+                var rect = new Rect(screenPos.x - width * 0.5f, screenPos.y - height * 0.5f, width, height);
                 // m_uv is reused as the canvas rectangle in pixels for the overlap test, so its
                 // size is overwritten with the canvas size here.
                 m_uv.width = m_canvasSize.x;
@@ -602,12 +602,7 @@ namespace SkeletonPainter
         /// </summary>
         protected bool Intersect(ref Rect a, ref Rect b)
         {
-            bool flag = a.xMin < b.xMax;
-            bool xMax = a.xMax > b.xMin;
-            bool yMin = a.yMin < b.yMax;
-            bool yMax = a.yMax > b.yMin;
-            bool result = flag && xMax && yMin && yMax;
-            return result;
+            return a.xMin < b.xMax && a.xMax > b.xMin && a.yMin < b.yMax && a.yMax > b.yMin;
         }
 
         /// <summary>
