@@ -23,11 +23,11 @@ public class GameSettingManager {
         bool hasStore = onClickStore != null;
         bool hasShow = !string.IsNullOrEmpty(appId);
         bool hasRate = !string.IsNullOrEmpty(rateUrl);
-        bool hasFllow = !string.IsNullOrEmpty(followUrl);
+        bool hasFollow = !string.IsNullOrEmpty(followUrl);
         // A resource with this name must exist for every combination in use, or the Instantiate
         // call below gets null.
-        var testItem = Resources.Load<GameObject>(string.Format(PREFAB_FORMAT, hasHome ? 1 : 0, hasStore ? 1 : 0, hasShow ? 1 : 0, hasRate ? 1 : 0, hasFllow ? 1 : 0, Screen.width > Screen.height ? "l" : "p"));
-        var item = GameObject.Instantiate<GameObject>(testItem).GetComponent<GameSettingPanelScript>();
+        var prefab = Resources.Load<GameObject>(string.Format(PREFAB_FORMAT, hasHome ? 1 : 0, hasStore ? 1 : 0, hasShow ? 1 : 0, hasRate ? 1 : 0, hasFollow ? 1 : 0, Screen.width > Screen.height ? "l" : "p"));
+        var item = GameObject.Instantiate<GameObject>(prefab).GetComponent<GameSettingPanelScript>();
         item.transform.SetParent(renderCanvas.transform);
         item.transform.localScale = Vector3.one;
         item.transform.localPosition = Vector3.zero;

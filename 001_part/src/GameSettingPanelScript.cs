@@ -54,8 +54,8 @@ public class GameSettingPanelScript : BasePanel {
 		if (storeBtn) {
 			// When the Chinese store is disabled, Awake hid the store button's children, so the
 			// purchased badge is left alone.
-			var flag = !I18N.isChinese || TORVILOR.SettingReader.ScriptableObject.isChineseStoreEnable;
-			if (flag) {
+			var storeEnabled = !I18N.isChinese || TORVILOR.SettingReader.ScriptableObject.isChineseStoreEnable;
+			if (storeEnabled) {
 				// The store button needs at least three children: icon, label and purchased badge,
 				// in that order.
 				purchasedIcon = storeBtn.transform.GetChild(2).GetComponent<Image>();
@@ -74,7 +74,7 @@ public class GameSettingPanelScript : BasePanel {
 	/// prefab's child order: the container at index 1 and the mask at index 2.
 	/// </summary>
 	void Awake() {
-		var isH = Screen.width > Screen.height;
+		var isHorizontal = Screen.width > Screen.height;
 		mRectTransform = this.transform as RectTransform;
 		maskLayer = this.transform.GetChild(2) as RectTransform;
 		container = this.transform.GetChild(1) as RectTransform;
@@ -166,11 +166,11 @@ public class GameSettingPanelScript : BasePanel {
 		if (storeBtn) {
 			// The badge sprite depends on orientation and language, and it is sized to the
 			// sprite's native size.
-			var flag = !I18N.isChinese || TORVILOR.SettingReader.ScriptableObject.isChineseStoreEnable;
-			if (flag) {
+			var storeEnabled = !I18N.isChinese || TORVILOR.SettingReader.ScriptableObject.isChineseStoreEnable;
+			if (storeEnabled) {
 				purchasedIcon = storeBtn.transform.GetChild(2).GetComponent<Image>();
 				purchasedIcon.gameObject.SetActive(mIsPurchased && mIsStore);
-				purchasedIcon.sprite = Resources.Load<Sprite>(string.Format("imgs/purchased_{0}_{1}", isH ? "l" : "p", I18N.isChinese ? "zh" : "en"));
+				purchasedIcon.sprite = Resources.Load<Sprite>(string.Format("imgs/purchased_{0}_{1}", isHorizontal ? "l" : "p", I18N.isChinese ? "zh" : "en"));
 				purchasedIcon.SetNativeSize();
 			}
 		}
@@ -193,8 +193,8 @@ public class GameSettingPanelScript : BasePanel {
 			contactBtn.gameObject.OnUpClick(OnClickContact);
 		}
 		if (storeBtn) {
-			var flag = !I18N.isChinese || TORVILOR.SettingReader.ScriptableObject.isChineseStoreEnable;
-			if (flag) {
+			var storeEnabled = !I18N.isChinese || TORVILOR.SettingReader.ScriptableObject.isChineseStoreEnable;
+			if (storeEnabled) {
 				storeBtn.gameObject.OnUpClick(OnClickStore);
 			}
 		}
