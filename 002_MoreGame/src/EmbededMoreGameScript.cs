@@ -94,10 +94,9 @@ namespace MoreGame
             {
                 if (mRawImage != null)
                 {
-                    var raw = mRawImage.gameObject;
                     mMarker = new GameObject { name = "AdCornerMark" }.AddComponent<RawImage>();
                     mMarker.rectTransform.pivot = new Vector2(0f, 0f);
-                    mMarker.rectTransform.SetParent(raw.transform);
+                    mMarker.rectTransform.SetParent(mRawImage.transform);
                     mMarker.rectTransform.localScale = Vector3.one;
                     mMarker.rectTransform.localRotation = Quaternion.identity;
                 }
@@ -126,8 +125,8 @@ namespace MoreGame
                 // texture and scale 0.3, the mark becomes 60x30.
                 var rawSize = mRawImage.rectTransform.rect.size;
                 mMarker.rectTransform.localPosition = new Vector3(-rawSize.x * 0.5f, -rawSize.y * 0.5f, 0f);
-                var t2d = new Vector2(mMarker.texture.width, mMarker.texture.height);
-                mMarker.rectTransform.sizeDelta = t2d * (rawSize.x / t2d.x) * CornerSizeScale;
+                var texSize = new Vector2(mMarker.texture.width, mMarker.texture.height);
+                mMarker.rectTransform.sizeDelta = texSize * (rawSize.x / texSize.x) * CornerSizeScale;
                 var roundScript = mMarker.GetOrAddComponent<ImageWithIndependentRoundedCorners>();
                 // Only the last corner is rounded, so the mark follows the icon's rounded edge.
                 roundScript.r = new Vector4(0f, 0f, 0f, roundAngle);
@@ -164,11 +163,11 @@ namespace MoreGame
 
             // Removing before adding keeps the handlers from being registered twice if Start runs
             // again on the same listener.
-            var mEventTriggerListener = EventTriggerListener.Get(gameObject);
-            mEventTriggerListener.OnUp -= OnPointerUp;
-            mEventTriggerListener.OnUp += OnPointerUp;
-            mEventTriggerListener.OnBeginDragging -= OnBeginDrag;
-            mEventTriggerListener.OnBeginDragging += OnBeginDrag;
+            var listener = EventTriggerListener.Get(gameObject);
+            listener.OnUp -= OnPointerUp;
+            listener.OnUp += OnPointerUp;
+            listener.OnBeginDragging -= OnBeginDrag;
+            listener.OnBeginDragging += OnBeginDrag;
 
             if (IsShowAdCornerMark && mMarker)
             {
@@ -209,7 +208,7 @@ namespace MoreGame
                     // or cancelled check does nothing.
                     ParentControlManager.Show(isHorizontal, (res) =>
                     {
-                        if (true == res)
+                        if (res)
                         {
                             OnMoreGameClicked();
                         }

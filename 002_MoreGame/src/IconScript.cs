@@ -32,8 +32,8 @@ namespace MoreGame
         /// <summary>
         /// Starts above INTERVAL so the first Update swaps the texture at once.
         /// </summary>
-        private float t = 11;
-        private float p;
+        private float elapsed = 11;
+        private float progress;
         private Material mMat;
         private const int INTERVAL = 3;
 
@@ -81,7 +81,7 @@ namespace MoreGame
                 }
 
                 // Resets the blend so the shader starts again from the old texture.
-                p = 0;
+                progress = 0;
 
                 if (targetTex)
                 {
@@ -111,24 +111,24 @@ namespace MoreGame
 
         private void Update()
         {
-            if (t > INTERVAL)
+            if (elapsed > INTERVAL)
             {
-                t = 0;
+                elapsed = 0;
                 ChangeTexture();
             }
 
             if (mMat)
             {
-                mMat.SetFloat("_Progress", p);
+                mMat.SetFloat("_Progress", progress);
             }
 
             // Progress only advances once a named target texture exists, so the blend waits for
             // the first valid icon.
             if (targetTex && !string.IsNullOrEmpty(targetTex.name))
             {
-                p += Time.deltaTime;
+                progress += Time.deltaTime;
             }
-            t += Time.deltaTime;
+            elapsed += Time.deltaTime;
         }
 
         private void OnDestroy()

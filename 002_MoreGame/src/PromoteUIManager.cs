@@ -29,7 +29,7 @@ namespace MoreGame
             } 
         }
 
-        private static GameObject instertitialObject;
+        private static GameObject interstitialObject;
         public static void ShowAds(WJAdUtils.ChartboostLevel location)
         {
             // Roughly one call in four tries the in-house interstitial first and falls back to the
@@ -161,7 +161,7 @@ namespace MoreGame
         {
             // Only one interstitial may exist at a time; while the instance is alive, further
             // calls fail.
-            if (instertitialObject)
+            if (interstitialObject)
             {
                 return false;
             }
@@ -172,28 +172,27 @@ namespace MoreGame
                 return false;
             }
 
-            var format = "InterstitialPanel{0}_{1}";
             var isHorizontal = UnityEngine.Screen.width > UnityEngine.Screen.height;
 
             var isVideo = PromoteManager.Instance.isIntertitialVideo;
             // The prefab name is built from media type and orientation, e.g.
             // "InterstitialPanelVid_L" for video in landscape.
-            var path = string.Format(format, ((isVideo) ? "Vid" : "Pic"), ((isHorizontal) ? "L" : "P"));
+            var path = string.Format("InterstitialPanel{0}_{1}", isVideo ? "Vid" : "Pic", isHorizontal ? "L" : "P");
 
-            instertitialObject = GameObject.Instantiate(Resources.Load<GameObject>(path));
+            interstitialObject = GameObject.Instantiate(Resources.Load<GameObject>(path));
             // Kept across scene loads so a scene change does not cut the ad short.
-            GameObject.DontDestroyOnLoad(instertitialObject);
+            GameObject.DontDestroyOnLoad(interstitialObject);
 
             LBNative.Instance.Native_Callback(String.Format("{0}#$#{1}#$#{2}", "0", "crosspromote", (int)LBMessageType.TYPE_INITERSTITIAL_SHOW));
             if(isVideo)
             {
-                var script = instertitialObject.GetComponent<InterstitialVideoPanel>();
+                var script = interstitialObject.GetComponent<InterstitialVideoPanel>();
                 var model = PromoteManager.Instance.GetInterstitialDisplayModel();
                 script.SetData(model);
             }
             else
             {
-                var script = instertitialObject.GetComponent<InterstitialPicPanel>();
+                var script = interstitialObject.GetComponent<InterstitialPicPanel>();
                 var model = PromoteManager.Instance.GetInterstitialDisplayModel();
 
                 script.SetData(model);
