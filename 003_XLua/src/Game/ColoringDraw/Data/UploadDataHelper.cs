@@ -130,34 +130,34 @@ namespace Game.ColoringDraw.Data
 
         public static string GetUrl(UploadType uploadType)
         {
-            bool m_debug = Debug.isDebugBuild;
-            string varUrl;
-            if (!m_debug || (m_debug && SettingReader.ScriptableObject.isUseProductionServerInDebug))
+            bool isDebug = Debug.isDebugBuild;
+            string url;
+            if (!isDebug || (isDebug && SettingReader.ScriptableObject.isUseProductionServerInDebug))
             {
-                varUrl = _baseUrl;
+                url = _baseUrl;
             }
             else
             {
-                varUrl = _baseTestUrl;
+                url = _baseTestUrl;
             }
 
             switch (uploadType)
             {
                 case UploadType.Image:
-                    varUrl = varUrl + _imgUrl;
+                    url = url + _imgUrl;
                     break;
                 case UploadType.DrawMessage:
-                    varUrl = varUrl + _drawUrl;
+                    url = url + _drawUrl;
                     break;
                 case UploadType.InstallMessage:
-                    varUrl = varUrl + _installUrl;
+                    url = url + _installUrl;
                     break;
                 case UploadType.Time:
-                    varUrl = varUrl + _timeUrl;
+                    url = url + _timeUrl;
                     break;
             }
 
-            return varUrl;
+            return url;
         }
 
         public static void UploadMessage(string url, object value)
@@ -372,24 +372,20 @@ namespace Game.ColoringDraw.Data
 
         private void AddJsonToQueue(string url, string json)
         {
-            var temp = new SJson()
+            qJson.Enqueue(new SJson()
             {
                 url = url,
                 jsonStr = json
-            };
-
-            qJson.Enqueue(temp);
+            });
         }
 
-        private void AddFormToQueue(string url, WWWForm json)
+        private void AddFormToQueue(string url, WWWForm form)
         {
-            var temp = new SForm()
+            qForm.Enqueue(new SForm()
             {
                 url = url,
-                form = json
-            };
-
-            qForm.Enqueue(temp);
+                form = form
+            });
         }
 
         IEnumerator DOResent()
