@@ -1,4 +1,4 @@
-// Jobs 14-18 of 003_XLua: a Lua script (lua_job.lua) calls C# through the three wraps and the extension-method map; C# calls Lua functions as delegates.
+// 003_XLua: a Lua script (lua_job.lua) calls C# through the three wraps and the extension-method map; C# calls Lua functions as delegates.
 using System;
 using System.Collections.Generic;
 using System.IO;

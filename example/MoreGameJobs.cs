@@ -1,4 +1,4 @@
-// Jobs 3-7 of 002_MoreGame: embedded more-game icon, visible widgets, icon cycler, ad coordination, showing ads.
+// 002_MoreGame: embedded more-game icon, visible widgets, icon cycler, ad coordination, showing ads.
 using System;
 using System.Linq;
 using System.Threading;

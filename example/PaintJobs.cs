@@ -1,4 +1,4 @@
-// Jobs 12-13 of 003_XLua: painting with TexturePainterManager, then undo/redo and canvas IO.
+// 003_XLua: painting with TexturePainterManager, then undo/redo and canvas IO.
 using System;
 using System.IO;
 using SkeletonPainter;

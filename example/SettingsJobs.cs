@@ -1,4 +1,4 @@
-// Jobs 1-2 of 001_part: open the settings panel and tap every button.
+// 001_part: open the settings panel and tap every button.
 using System;
 using System.Linq;
 using ContainerCoreMain;

@@ -1,4 +1,4 @@
-// Job 11 of 003_XLua: UploadDataHelper against the local stand-in of the game's upload server.
+// 003_XLua: UploadDataHelper against the local stand-in of the game's upload server.
 using System;
 using System.Linq;
 using System.Net;

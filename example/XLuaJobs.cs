@@ -1,4 +1,4 @@
-// Jobs 8-10 of 003_XLua: screen type, download queue, bundle assets.
+// 003_XLua: screen type, download queue, bundle assets.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,9 +1,9 @@
--- Jobs 14-17 from a Lua script: the native bridge, GameStateInfo, EventTrigger and Lua functions as C# delegates.
--- Job 18: C# extension methods called as members through InternalGlobalsExtensions' map; Vector3 array elements.
+-- A Lua script: the native bridge, GameStateInfo, EventTrigger and Lua functions as C# delegates.
+-- C# extension methods called as members through InternalGlobalsExtensions' map; Vector3 array elements.
 -- The host hands over what Lua cannot construct: hostNative (banner loaded), trigger, icon, pics,
 -- texture, panel (a CanvasGroup), texturePromise, onTexture (a C# callback) and points (a Vector3[]).
 
-print('-- job 14: LBNative_IOS')
+print('-- LBNative_IOS')
 local native = CS.TORVILOR.LBNative_IOS()
 print('channel: ' .. native:GetChannelName())
 print('signature accepted: ' .. tostring(native:CheckAppSignature('3F:A1:07')))
@@ -16,7 +16,7 @@ end)
 local ok, err = pcall(native.Start, native, 'https://rate.example/app', 'https://more.example/games', 1)
 print('Start with 1 for the bool: ok=' .. tostring(ok) .. ', error: ' .. err)
 
-print('-- job 15: GameStateInfo')
+print('-- GameStateInfo')
 local info = CS.TORVILOR.GameStateInfo()
 info.gameName, info.gameState, info.isNewGame = 'Tiny Farm', 0, true
 info.showName, info.version = 'Farm', 20240501
@@ -35,14 +35,14 @@ info:OnGameStateChangeCallback('-', onChange)
 info:SetGameState(2)
 print('state now ' .. info:GetGameState())
 
-print('-- job 16: EventTrigger')
+print('-- EventTrigger')
 trigger:AddOnPointerUp(function() print('pointer up reached Lua') end)
 trigger:AddOnMove(function() print('move reached Lua') end)
 trigger:OnPointerUp(nil)
 ok, err = pcall(function() return CS.UnityEngine.EventSystems.EventTrigger() end)
 print('EventTrigger(): ' .. err)
 
-print('-- job 18: extension methods through the map, array elements')
+print('-- extension methods through the map, array elements')
 print('FixTransparency returns the texture itself: ' .. tostring(texture:FixTransparency() == texture))
 print('BestFit(100, 100, 10, true) (a Texture entry): ' .. tostring(texture:BestFit(100, 100, 10, true)))
 panel:DOFade(0, 1)
@@ -54,7 +54,7 @@ points[2] = {x = 4, y = 5, z = 6}
 ok, err = pcall(function() return texture:Flip() end)
 print('texture:Flip(): ' .. err)
 
--- job 17: functions the host takes as C# delegates
+-- Functions the host takes as C# delegates
 function onAnswer(code, text)
   print('onAnswer got ' .. math.type(code) .. ' ' .. code .. ' and "' .. text .. '"')
 end

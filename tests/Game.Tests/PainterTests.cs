@@ -45,7 +45,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void PaintingJobTapsStrokesTestsTheMaskAndClears()
+        public void PaintingTapsStrokesTestsTheMaskAndClears()
         {
             manager.PType = PaintTypes.Line;
             Tap(32, 32);
@@ -85,7 +85,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void UndoRedoAndCanvasIoJob()
+        public void UndoRedoAndCanvasIo()
         {
             manager.PType = PaintTypes.Line;
             manager.PushRecording(out undo, out redo);

@@ -30,7 +30,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Job14LuaCallsTheNativeBridge()
+        public void LuaCallsTheNativeBridge()
         {
             env.Global.Set("host", new LBNative_IOS { BannerRealSize = new Vector2(320, 50) });
             var r = Run(@"local n = CS.TORVILOR.LBNative_IOS()
@@ -42,7 +42,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Job15LuaSetsAndReadsGameStateInfo()
+        public void LuaSetsAndReadsGameStateInfo()
         {
             var icon = new IconInfo();
             env.Global.Set("icon", icon);
@@ -57,7 +57,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Job16LuaAddsATriggerCallbackThatCSharpFires()
+        public void LuaAddsATriggerCallbackThatCSharpFires()
         {
             var trigger = new GameObject("button").AddComponent<EventTrigger>();
             env.Global.Set("trigger", trigger);
@@ -67,7 +67,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Job17LuaFunctionsBecomeDelegates()
+        public void LuaFunctionsBecomeDelegates()
         {
             Run(@"function answer(code, text) got = code .. text end
                 function ready() return got ~= nil end
@@ -119,7 +119,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Job18LuaCallsExtensionMethodsAsMembers()
+        public void LuaCallsExtensionMethodsAsMembers()
         {
             var texture = new Texture2D(2, 1);
             texture.SetPixels(new[] { Color.green, Color.clear });
